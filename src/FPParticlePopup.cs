@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class FPParticlePopup : FPPopup
+{
+    public override void Awake()
+    {
+    }
+
+    public override void Play()
+    {
+    }
+
+    public override void Stop()
+    {
+    }
+
+    public override void Update()
+    {
+    }
+
+    /// <summary>
+    /// This field is private, so only this popup reaches its particle system.
+    /// </summary>
+    private ParticleSystem myParticleSystem;
+
+    /// <summary>
+    /// This flag is public, so other components can read it.
+    /// </summary>
+    public bool hasStarted;
+}

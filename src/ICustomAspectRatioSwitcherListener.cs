@@ -1,0 +1,7 @@
+public interface ICustomAspectRatioSwitcherListener
+{
+    /// <summary>
+    /// The sender is passed so that one listener can tell which switcher resized.
+    /// </summary>
+    void OnCustomAspectRatioSwitcherResizeEvent(CustomAspectRatioSwitcher sender);
+}

@@ -1,0 +1,72 @@
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Grows toward targetScale, then ends by snapping back to originalScale.
+/// </summary>
+public class PulsationScript : MonoBehaviour
+{
+	public float speed;
+
+	public float delayTime;
+
+	private Vector3 originalScale;
+
+	public Vector3 targetScale;
+
+	private Transform myTransform;
+
+	private void Start()
+	{
+		this.myTransform = base.GetComponent<Transform>();
+		this.originalScale = this.myTransform.localScale;
+		base.Invoke("BlockWait", this.delayTime);
+	}
+
+	private IEnumerator BlockWait()
+	{
+		base.StartCoroutine(this.Pulsate(this.speed));
+		yield return null;
+		yield break;
+	}
+
+	private IEnumerator Pulsate(float frequency)
+	{
+		bool scaling1 = true;
+		while (true)
+		{
+			// The Lerp factor depends on frame time. At 60 fps with speed 5, t is about 0.083 per
+			// frame. Above 1 it clamps and the scale jumps straight to the target.
+			this.myTransform.localScale = Vector3.Lerp(this.myTransform.localScale, this.targetScale, Time.deltaTime * frequency);
+			if (scaling1)
+			{
+				// Only x and y are compared, and z is ignored.
+				if (this.myTransform.localScale.x >= this.targetScale.x && this.myTransform.localScale.y >= this.targetScale.y)
+				{
+					scaling1 = false;
+					this.ScaleFirst();
+				}
+			}
+			else
+			{
+				if (this.myTransform.localScale.x <= this.originalScale.x && this.myTransform.localScale.y <= this.originalScale.y)
+				{
+					break;
+				}
+			}
+			yield return null;
+		}
+		this.ScaleSecond();
+		yield break;
+	}
+
+	private void ScaleFirst()
+	{
+		this.myTransform.localScale = this.targetScale;
+	}
+
+	private void ScaleSecond()
+	{
+		this.myTransform.localScale = this.originalScale;
+	}
+}

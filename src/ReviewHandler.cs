@@ -1,0 +1,109 @@
+using System.Collections;
+using Google.Play.Common;
+using Google.Play.Review;
+using UnityEngine;
+
+public class ReviewHandler : MonoBehaviour
+{
+	private static ReviewHandler mInstance;
+
+	public ReviewHandlerListener listener;
+
+	private ReviewManager _reviewManager;
+
+	private void Start()
+	{
+		if (ReviewHandler.mInstance == null)
+		{
+			ReviewHandler.mInstance = this;
+			if (ReviewHandler.mInstance.gameObject.GetComponent<DontDestroy>() == null)
+			{
+				ReviewHandler.mInstance.gameObject.AddComponent<DontDestroy>();
+			}
+		}
+		else
+		{
+			Object.Destroy(base.gameObject);
+		}
+	}
+
+	/// <summary>
+	/// The review flow starts as soon as the object wakes. A listener is only notified if it was
+	/// set before the flow finishes.
+	/// </summary>
+	private void Awake()
+	{
+		this._reviewManager = new ReviewManager();
+		base.StartCoroutine(this.RequestReview());
+	}
+
+	public static void PromptForReview(ReviewHandlerListener listener)
+	{
+		if (ReviewHandler.mInstance != null)
+		{
+			ReviewHandler.mInstance.InvokeReviewRequest(listener);
+		}
+	}
+
+	public void InvokeReviewRequest(ReviewHandlerListener listener)
+	{
+		this.listener = listener;
+	}
+
+	/// <summary>
+	/// The listener is notified once and then dropped.
+	/// </summary>
+	public void FailedReviewRequest()
+	{
+		if (this.listener != null)
+		{
+			this.listener.OnReviewRequestFailed();
+		}
+		this.listener = null;
+	}
+
+	public void CompletedReviewRequest()
+	{
+		if (this.listener != null)
+		{
+			this.listener.OnReviewRequestCompleted();
+		}
+		this.listener = null;
+	}
+
+	public static bool CanRequestReview()
+	{
+		// The stored value is read as Unix seconds, and a non-numeric value makes long.Parse
+		// throw. With a 7 day cooldown the gap must exceed 604800 seconds.
+		return !StorageController.my.PlayerData.HasKey("LAST_REVIEW_REQUST") || 
+		       long.Parse(StorageController.my.PlayerData.GetString("LAST_REVIEW_REQUST")) + (86400L*PlayerData.CURRENT_REVIEW_REQUEST_COOLDOWN_DAYS) < System.DateTimeOffset.Now.ToUnixTimeSeconds();
+	}
+
+	public bool CheckRequestFlow()
+	{
+		float num = UnityEngine.Random.value;
+		// Passes about one call in ten.
+		return num < 0.1f;
+	}
+
+	private IEnumerator RequestReview()
+	{
+		PlayAsyncOperation<PlayReviewInfo, ReviewErrorCode> requestFlowOperation = this._reviewManager.RequestReviewFlow();
+		yield return requestFlowOperation;
+		// Any error in either step reports failure and skips the rest.
+		if (requestFlowOperation.Error != ReviewErrorCode.NoError)
+		{
+			this.FailedReviewRequest();
+			yield break;
+		}
+		PlayAsyncOperation<VoidResult, ReviewErrorCode> launchFlowOperation = this._reviewManager.LaunchReviewFlow(requestFlowOperation.GetResult());
+		yield return launchFlowOperation;
+		if (launchFlowOperation.Error != ReviewErrorCode.NoError)
+		{
+			this.FailedReviewRequest();
+			yield break;
+		}
+		this.CompletedReviewRequest();
+		yield break;
+	}
+}

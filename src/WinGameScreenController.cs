@@ -1,0 +1,31 @@
+using UnityEngine;
+
+/// <summary>
+/// Win screen that hides and saves the screen before it once it is shown.
+/// </summary>
+public class WinGameScreenController : ScreenController
+{
+  public override void Start()
+  {
+    base.Start();
+    if (!((Object) this.mBackButton != (Object) null) || !((Object) this.mBackButton.mTitle != (Object) null))
+      return;
+    this.mBackButton.mTitle.SetText(ParseDefaultConfig.Get().getBackButtonText());
+  }
+
+  private void Update()
+  {
+    // Waits until no transition is running and this screen is the previous screen's active next
+    // screen and is showing.
+    if (this.mTransitioningObject != (GameObject) null || this.mPrevScreenController == null || (this.mPrevScreenController.mNextScreenController != this || !this.isShowing))
+      return;
+    this.mPrevScreenController.Show(false);
+    // Runs each frame while the conditions hold, so the save may repeat.
+    this.mPrevScreenController.SaveUserData(3);
+  }
+
+  public override void HandleButtonClick(GenericButton button)
+  {
+    MonoBehaviour.print((object) ("winscreen: " + button.name));
+  }
+}
