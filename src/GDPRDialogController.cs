@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using GooglePlayGames.OurUtils;
 using UnityEngine;
 using UnityEngine.Networking;
 using UnityEngine.UI;

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections;
-using GoogleMobileAds.Api;
 using System.Collections.Generic;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

@@ -5,7 +5,6 @@ using SimpleJSON;
 using UnityEngine.UI;
 using UnityEngine.Networking;
 using UnityEngine.SceneManagement;
-using I2.Loc;
 
 /// <summary>
 /// Leaderboard screen: waits, fetches the player's rank and top scores for the selected level and

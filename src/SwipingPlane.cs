@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-using iTween = iTweenExtension;
 
 /* Why can't we simply do OnDrag etc for ios or android?
  * 

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using iTween = iTweenExtension;
 
 
 public class TimeCountingText : CountingText {

@@ -2,7 +2,6 @@ using UnityEngine;
 using DG.Tweening;
 using UnityEngine.UI;
 using static GenericButton;
-using I2.Loc;
 
 /// <summary>
 /// Level-complete board: animates in over the level, records the new max level, shows an

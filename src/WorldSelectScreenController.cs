@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using DG.Tweening;
 using UnityEngine.UI;
-using I2.Loc;
 using TMPro;
 
 /**

@@ -1,12 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Common.Controllers;
-using Common.Data;
-using GleyMobileAds;
-using EldaVexCommon.Scripts;
-using Common.Controllers.IAP;
-using Common.Sound;
 
 namespace BinairoMobile
 {

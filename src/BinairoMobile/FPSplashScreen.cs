@@ -1,7 +1,5 @@
 using UnityEngine;
 using Controllers;
-using Common.Controllers;
-using Common.Errands;
 using System;
 
 namespace BinairoMobile

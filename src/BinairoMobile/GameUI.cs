@@ -1,9 +1,5 @@
-using Common.UI;
 using Controllers;
-using GamePlay;
 using UnityEngine;
-using Common.Data;
-using Common.Sound;
 
 namespace BinairoMobile
 {
