@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 public class CustomAspectRatioSwitcher : MonoBehaviour
@@ -55,4 +56,15 @@ public class CustomAspectRatioSwitcher : MonoBehaviour
 	public GameObject[] listeners;
 
 	public int countdownSinceChange;
+
+	/// <summary>
+	/// Listeners registered in code, next to the GameObjects of the listeners field.
+	/// </summary>
+	public static List<ICustomAspectRatioSwitcherListener> registeredListeners = new List<ICustomAspectRatioSwitcherListener>();
+
+	public static void AddListener(ICustomAspectRatioSwitcherListener listener)
+	{
+		if (!registeredListeners.Contains(listener))
+			registeredListeners.Add(listener);
+	}
 }

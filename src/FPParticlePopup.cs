@@ -8,10 +8,26 @@ public class FPParticlePopup : FPPopup
 
     public override void Play()
     {
+        base.Play();
+        if (myParticleSystem == null)
+        {
+            myParticleSystem = GetComponentInChildren<ParticleSystem>();
+        }
+        if (myParticleSystem != null)
+        {
+            myParticleSystem.Play();
+        }
+        hasStarted = true;
     }
 
     public override void Stop()
     {
+        hasStarted = false;
+        if (myParticleSystem != null)
+        {
+            myParticleSystem.Stop();
+        }
+        base.Stop();
     }
 
     public override void Update()

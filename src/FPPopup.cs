@@ -7,14 +7,20 @@ public class FPPopup : MonoBehaviour
 {
     public virtual void PlaySound()
     {
+        if (sound != null && AudioController.my != null)
+        {
+            AudioController.my.PlaySound(sound, 1f);
+        }
     }
 
     public virtual void Hide()
     {
+        gameObject.SetActive(false);
     }
 
     public virtual void Show()
     {
+        gameObject.SetActive(true);
     }
 
     public virtual void Awake()
@@ -27,14 +33,29 @@ public class FPPopup : MonoBehaviour
 
     public virtual void Play()
     {
+        isCompleted = false;
+        Show();
+        PlaySound();
     }
 
     public virtual void DispatchCompleteEvent()
     {
+        isCompleted = true;
+        if (onPopupCompletedCallback != null)
+        {
+            onPopupCompletedCallback(this);
+        }
     }
 
     public virtual void Stop()
     {
+        Hide();
+        DispatchCompleteEvent();
+    }
+
+    public void AddCallback(OnPopupCompletion callback)
+    {
+        onPopupCompletedCallback += callback;
     }
 
     public virtual void Update()
@@ -47,7 +68,7 @@ public class FPPopup : MonoBehaviour
 
     public AudioClip sound;
 
-    public FPPopup.FPPopupCompletedCallback onPopupCompletedCallback;
+    public OnPopupCompletion onPopupCompletedCallback;
 
     public bool isCompleted;
 
@@ -56,10 +77,5 @@ public class FPPopup : MonoBehaviour
     /// </summary>
     public object parameter;
 
-    public object parameter2;
-
-    /// <summary>
-    /// The callback receives the popup itself, so one handler can serve several popups.
-    /// </summary>
-    public delegate void FPPopupCompletedCallback(FPPopup go);
+    public object params2;
 }

@@ -36,6 +36,7 @@ public class FirstScreenController : ScreenController
 	public override void Start()
 	{
 		base.Start();
+		StartCoroutine(CheckGDPR());
 	}
 
 	// Handle any GDPR things

@@ -3,6 +3,15 @@ using UnityEngine;
 // Token: 0x0200006D RID: 109
 public class FollowPlayer : MonoBehaviour
 {
+	private void Start()
+	{
+		GameObject playerObject = GameObject.FindGameObjectWithTag("Player");
+		if (playerObject != null)
+		{
+			this.player = playerObject.transform;
+		}
+	}
+
 	// Token: 0x0600039A RID: 922
 	private void Update()
 	{

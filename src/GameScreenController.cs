@@ -43,6 +43,45 @@ public class GameScreenController : ScreenController
 
     public GameObject loadingMessage;
 
+	// Car-game state that pausing and the end of the race act on
+	public Driver driver = new Driver();
+	public Drive drive = new Drive();
+	public bool manatz_AI;
+	public bool fingerGasHeld;
+	public bool paused;
+	public Image background;
+	public GameObject GAMEPLAY_END_GAME_PREFAB;
+	public Transform iPhoneTransform;
+	public Transform iPadTransform;
+
+	[Serializable]
+	public class Driver
+	{
+		public bool gasGone;
+		public float rotationRotate;
+		public bool DriverLean;
+		public bool DriverFront;
+		public bool GameIsOver;
+		public bool isActive = true;
+
+		/// <summary>
+		/// Takes the driver out of the race: no gas, no steering, no lean.
+		/// </summary>
+		public void deactivateDriver()
+		{
+			isActive = false;
+			gasGone = true;
+			rotationRotate = 0;
+			DriverLean = false;
+			DriverFront = false;
+		}
+	}
+
+	[Serializable]
+	public class Drive
+	{
+		public float currentRotate;
+	}
 
 
 	/// <summary>
@@ -311,13 +350,38 @@ public class GameScreenController : ScreenController
 	}
 
 	/// <summary>
-	/// Unpause does not hide pausedText, which Pause shows.
+	/// Hides what Pause shows: the unpause button and pausedText.
 	/// </summary>
 	public void Unpause() {
 		Time.timeScale= 1.0f;
 		AudioListener.pause = false;
 		paused = false;
 		unpauseButton.gameObject.SetActive(false);
+
+		if (pausedText)
+			pausedText.SetActive(false);
+	}
+
+	/// <summary>
+	/// The unpause button is shown while time is stopped.
+	/// </summary>
+	public void UpdateButton() {
+		unpauseButton.gameObject.SetActive(Time.timeScale == 0.0f);
+	}
+
+	/// <summary>
+	/// Places an object at a fraction of the main camera's view (0,0 bottom left; 1,1 top right), keeping its depth.
+	/// </summary>
+	public void PositionGameObject(GameObject gameObjectToPosition, float x, float y) {
+		if (mainCamera == null)
+			mainCamera = Camera.main;
+		if (mainCamera == null)
+			return;
+
+		float halfHeight = mainCamera.orthographicSize;
+		float halfWidth = halfHeight * mainCamera.aspect;
+		Vector3 center = mainCamera.transform.position;
+		gameObjectToPosition.transform.position = new Vector3(center.x + (x * 2.0f - 1.0f) * halfWidth, center.y + (y * 2.0f - 1.0f) * halfHeight, gameObjectToPosition.transform.position.z);
 	}
 
 

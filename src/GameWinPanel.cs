@@ -185,6 +185,7 @@ public class GameWinPanel : MonoBehaviour, ReviewHandlerListener
 	{
 		if (this.ShouldPromptForReview())
 		{
+			GooglePlayReviewWrapper.Instance.ReviewHandler.InvokeReviewRequest(this);
 			if (this.numOfWins == 2)
 			{
 				GooglePlayReviewWrapper.Instance.ReviewHandler.RequestReviewFirstTime();

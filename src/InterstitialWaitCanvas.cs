@@ -30,7 +30,7 @@ public class InterstitialWaitCanvas : MonoBehaviour
     
     public void Show()
     {
-		
+		GetComponent<Canvas>().enabled = true;
     }
     
     public void Hide()

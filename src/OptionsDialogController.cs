@@ -12,6 +12,7 @@ public class OptionsDialogController : GenericDialogController
   public GameObject mTurnOnMusicButton;
   public GameObject mTurnOffMusicButton;
   public GameObject mBgrParticleAnimationButton;
+  public GameObject playerNameFeild;
 
   public override void Start()
   {

@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 /// <summary>
@@ -123,6 +124,15 @@ public class PooledAudioSource : MonoBehaviour
 
         StopCoroutine("Sound_WaitForEnd");
         StartCoroutine("Sound_WaitForEnd", audioSource.clip.length);
+    }
+
+    /// <summary>
+    /// Frees the voice once the clip has played to its end.
+    /// </summary>
+    private IEnumerator Sound_WaitForEnd(float clipLength)
+    {
+        yield return new WaitForSeconds(clipLength);
+        OnDonePlaying();
     }
 
     public void OnDonePlaying()

@@ -34,7 +34,7 @@ public class ReviewHandler : MonoBehaviour
 	private void Awake()
 	{
 		this._reviewManager = new ReviewManager();
-		base.StartCoroutine(this.RequestReview());
+		base.StartCoroutine(this.RequestReviewFlow());
 	}
 
 	public static void PromptForReview(ReviewHandlerListener listener)
@@ -57,7 +57,7 @@ public class ReviewHandler : MonoBehaviour
 	{
 		if (this.listener != null)
 		{
-			this.listener.OnReviewRequestFailed();
+			this.listener.OnReviewHandlerFailed();
 		}
 		this.listener = null;
 	}
@@ -66,7 +66,7 @@ public class ReviewHandler : MonoBehaviour
 	{
 		if (this.listener != null)
 		{
-			this.listener.OnReviewRequestCompleted();
+			this.listener.OnReviewHandlerCompleted();
 		}
 		this.listener = null;
 	}
@@ -79,6 +79,36 @@ public class ReviewHandler : MonoBehaviour
 		       long.Parse(StorageController.my.PlayerData.GetString("LAST_REVIEW_REQUST")) + (86400L*PlayerData.CURRENT_REVIEW_REQUEST_COOLDOWN_DAYS) < System.DateTimeOffset.Now.ToUnixTimeSeconds();
 	}
 
+	/// <summary>
+	/// The first request always runs the review flow.
+	/// </summary>
+	public void RequestReviewFirstTime()
+	{
+		this.LaunchReviewRequest();
+	}
+
+	/// <summary>
+	/// Later requests run the review flow only after the cooldown and on about one call in ten;
+	/// otherwise the listener is told the request failed.
+	/// </summary>
+	public void RequestReview()
+	{
+		if (ReviewHandler.CanRequestReview() && this.CheckRequestFlow())
+		{
+			this.LaunchReviewRequest();
+		}
+		else
+		{
+			this.FailedReviewRequest();
+		}
+	}
+
+	private void LaunchReviewRequest()
+	{
+		StorageController.my.PlayerData.SetString("LAST_REVIEW_REQUST", System.DateTimeOffset.Now.ToUnixTimeSeconds().ToString());
+		base.StartCoroutine(this.RequestReviewFlow());
+	}
+
 	public bool CheckRequestFlow()
 	{
 		float num = UnityEngine.Random.value;
@@ -86,7 +116,7 @@ public class ReviewHandler : MonoBehaviour
 		return num < 0.1f;
 	}
 
-	private IEnumerator RequestReview()
+	private IEnumerator RequestReviewFlow()
 	{
 		PlayAsyncOperation<PlayReviewInfo, ReviewErrorCode> requestFlowOperation = this._reviewManager.RequestReviewFlow();
 		yield return requestFlowOperation;

@@ -53,7 +53,7 @@ public class ServerSettings : MonoBehaviour
             if(_instance == this)
                 return;
 
-            Destroy(gameObject);
+            Destroy(_instance.gameObject);
             _instance = this;
             DontDestroyOnLoad(this);
         }

@@ -28,6 +28,7 @@ public class SpriteTinter : MonoBehaviour
     //------------------------------------------------
     void Start()
     {
+        spriteRenderer = GetComponent<SpriteRenderer>();
     }
     //------------------------------------------------
     /// <summary>

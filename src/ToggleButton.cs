@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class ToggleButton : GenericButton {
-	protected bool isOn;
+	public bool isOn;
 	public GameObject onState;
 	public GameObject offState;
 

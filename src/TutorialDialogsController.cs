@@ -10,6 +10,7 @@ public class TutorialDialogsController : GenericDialogController
   private float timeWhenShown;
   private int mouseClickCount;
   private GameObject optionsDialog;
+  public string sectionName;
 
   public override void Awake()
   {

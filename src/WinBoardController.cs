@@ -13,6 +13,35 @@ public class WinBoardController : ScreenController
 	private Vector3 cameraOriginalPosition;
 	public Camera activeCamera;
 	private ParticleSystem particle;
+	// The camera's holder, set to the zoom's start when the board shows.
+	public GameObject camerator;
+	public bool isOnDialog;
+	public bool isAdjusting;
+
+	// Set while a tutorial level is played.
+	public static bool IsTutorialLevel;
+
+	public static bool IsLastLevel
+	{
+		get { return MenuManager.getSelectedLevel() + 1 >= MenuManager.getLevelCount(); }
+	}
+
+	// The camera in use: the first enabled one, else the main camera.
+	private Camera getInActiveCamera()
+	{
+		foreach (Camera camera in FindObjectsOfType<Camera>())
+		{
+			if (camera.enabled)
+				return camera;
+		}
+		return Camera.main;
+	}
+
+	// The camera starts its zoom from where it was when the board woke.
+	private void OnBoardShow()
+	{
+		Camera.main.transform.localPosition = cameraOriginalPosition;
+	}
 
 	public override void Start()
 	{

@@ -13,7 +13,12 @@ using TMPro;
  */
 public class WorldSelectScreenController : ScreenController
 {
+	private static WorldSelectScreenController mInstance;
+
 	public GameObject cantPlayLevelDialog;
+
+	// The screen's dialogs: 0 is the message dialog, 1 the yes/no dialog.
+	public GameObject[] dialogs;
 
 	/// <summary>
 	/// Static, so the count lives across scene loads and sets which tip ShowMessageDialog picks.
@@ -137,9 +142,16 @@ public class WorldSelectScreenController : ScreenController
 		numberOfTimesThisScreenHasBeenVisited++;
 	}
 
+	public static WorldSelectScreenController Get()
+	{
+		return mInstance;
+	}
+
 	public override void Awake()
 	{
 		base.Awake();
+		mInstance = this;
+		swipingPlane = GetComponentInChildren<SwipingPlane>();
 		
 		messageDialog = dialogs[0].GetComponent<GenericDialogController>();
 		textFieldNumberOfCarrots = transform.Find("Main Panel/Status Info/Sprite/Text")?.GetComponent<CountingText>();
@@ -196,9 +208,8 @@ public class WorldSelectScreenController : ScreenController
 	*/
 	public GameObject GetLevelButton(int levelNumber)
 	{
-		// Maps are 50 levels each, and the path uses the selected level, not the argument:
-		// selected 73 gives Map2/Level24.
-		GameObject button = transform.Find("World Scrolling Panel/Map"+(MenuManager.getSelectedLevel()/50+1)+"/Level Buttons/Level"+((MenuManager.getSelectedLevel()%50)+1)).gameObject;
+		// Maps are 50 levels each: level 73 gives Map2/Level24.
+		GameObject button = transform.Find("World Scrolling Panel/Map"+(levelNumber/50+1)+"/Level Buttons/Level"+((levelNumber%50)+1)).gameObject;
 
 		button.GetComponentInChildren<GenericButton>().buttonData["levelNumber"] = levelNumber;
 
@@ -249,6 +260,20 @@ public class WorldSelectScreenController : ScreenController
 	/** Go to a certain page number */
 	public void GotoPage(int pageNumber)
 	{
+		activePageNumber = pageNumber;
+		// Each page is one map of the scrolling panel; only the page's own map stays shown.
+		for (int i = 1; i <= pageCount; i++)
+		{
+			Transform map = transform.Find("World Scrolling Panel/Map" + i);
+			if (map != null)
+				map.gameObject.SetActive(i == pageNumber);
+		}
+	}
+
+	/** Show the world (map page) that holds the selected level */
+	public void UpdateSelectedWorld()
+	{
+		GotoPage(MenuManager.getSelectedLevel() / 50 + 1);
 	}
 	
 	public void OnDestroy()
@@ -387,8 +412,8 @@ public class WorldSelectScreenController : ScreenController
 			return false;
 		}
 		
-		// Swiping up or down needs a map one page above or below; swipingPlane is never assigned
-		// in this class, so it must be set before any swipe happens.
+		// Swiping up or down needs a map one page above or below; the swiping plane is the one
+		// Awake found under this screen.
 		if(transform.Find("World Scrolling Panel/Map"+ (button.pageNumber + 1)) != null)
 		{
 			swipingPlane.handleUpDrag();

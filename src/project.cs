@@ -105,8 +105,8 @@ public partial class GameServicesManager : MonoBehaviour
 
 	public void UpdateButtons()
 	{
-		// The login button is shown only while signed in, the same as the other two buttons.
-		loginGameServiceButton.SetActive(IsSignedIn());
+		// The login button is shown only while signed out, the other two only while signed in.
+		loginGameServiceButton.SetActive(!IsSignedIn());
 		leaderboardButton.SetActive(IsSignedIn());
 		achievementButton.SetActive(IsSignedIn());
 	}

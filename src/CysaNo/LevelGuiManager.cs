@@ -27,6 +27,7 @@ namespace CysaNo {
         public static string unlimitedRewardMessage = "Unlimited lives has been temporarily enabled!";
         public Text unlimitedRewardTextField;
         public bool hasJustPromptedToWatchVideo = false;
+        public bool showingWatchVideoPrompt = false;
 
         [Header("UIs")]
         public Text distanceTextField;
@@ -260,6 +261,13 @@ namespace CysaNo {
         public void HideButtons()
         {
             optionsButton.SetActive(false);
+        }
+
+        public void HideAllGameOverWinScreens()
+        {
+            gameOverLoseScreen.SetActive(false);
+            gameOverWinScreen.SetActive(false);
+            gameOverWinScreenInfiniteMode.SetActive(false);
         }
 
         public void ShowGameWinScreen()
@@ -558,6 +566,16 @@ namespace CysaNo {
                 HideLoadingScreen();
         }
 
+        //True while the loading screen is still up although its fade out has been played
+        public bool CheckIfLoadingScreenHasFadedOut()
+        {
+            if (loadingScreen.activeSelf == false)
+                return false;
+
+            AnimatorStateInfo state = loadingScreen.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0);
+            return state.IsName("LoadingScreenFadeOutState") || state.IsName("LoadingScreenFadeOutAfterAdWatchState");
+        }
+
         //Called by super method
         public void HideLoadingScreen()
         {
@@ -609,6 +627,31 @@ namespace CysaNo {
             Invoke("HideWatchVideoPromptStep2", anim.OUT_Time);
         }
 
+        public void HideWatchVideoPromptStep2()
+        {
+            watchVideoPromptPanel.SetActive(false);
+        }
+
+        //Video Rewards
+        //After numOfLosesReload loses on this level the player is offered a video for unlimited lives instead of a reload
+        public bool CheckNumLoseCrossed()
+        {
+            if (numOfLosesReload <= 0 || currentLevelNumberOfLoses < numOfLosesReload || varStorage.getInt("UnlimitedLivesReward") > 0)
+                return false;
+
+            HideWaitForAdScreen();
+            watchVideoPromptPanel.SetActive(true);
+            showingWatchVideoPrompt = true;
+            return true;
+        }
+
+        //Video Rewards
+        public void ConfirmWatchVideoPrompt()
+        {
+            HideWatchVideoPrompt();
+            watchVideoResultPanel.SetActive(true);
+        }
+
         //Video Rewards
         public void ShowLevelSkipVideo()
         {
@@ -645,6 +688,26 @@ namespace CysaNo {
             SoundManager.instance.PlayClipByName(SoundManager.instance.gameLostSound);
 
             Invoke("EndGame", 0f); //lose
+        }
+
+        //Called once the win or lose screen is up: hides the game buttons and counts the loses on this level
+        public void EndGame()
+        {
+            levelComplete = gameOverWinScreen.activeSelf || gameOverWinScreenInfiniteMode.activeSelf;
+            levelFailed = !levelComplete;
+
+            foreach (GameObject button in buttonsToHide)
+                HideButton(button);
+
+            if (levelFailed)
+            {
+                if (previousLevelNumber != ApplicationModel.selectedLevelNumber)
+                {
+                    previousLevelNumber = ApplicationModel.selectedLevelNumber;
+                    currentLevelNumberOfLoses = 0;
+                }
+                currentLevelNumberOfLoses++;
+            }
         }
 
         public void StartTimer()
@@ -714,7 +777,7 @@ namespace CysaNo {
 
             gamePause = false;
             pausePanel.SetActive(false);
-            Time.timeScale = pauseTimeInSeconds;
+            Time.timeScale = 1.0f;
         }
 
         public void ReloadLevelStep2()

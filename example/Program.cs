@@ -1,0 +1,122 @@
+// The start: does the engine's part for the game's first screen. It builds what that scene holds, registers the
+// GDPR dialog prefab that the game's own code makes, runs frames, presses Yes and then Agree as a player would,
+// and prints the screen that ended active (the log is printed as it is written).
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static class Program
+{
+	public static int Main()
+	{
+		EngineHost.Reset();
+		MakeGDPRDialogPrefab();
+
+		new GameObject("InitialPlayerPrefs").AddComponent<InitialPlayerPrefs>();
+		new GameObject("ViewManager").AddComponent<ViewManager>();
+		new GameObject("RCGGDPRManager").AddComponent<RCGGDPRManager>();
+
+		GameObject gamePlayScreen = new GameObject("GamePlayScreen");
+		gamePlayScreen.SetActive(false);
+		gamePlayScreen.AddComponent<ScreenController>();
+
+		GameObject firstScreen = new GameObject("FirstScreen");
+		firstScreen.SetActive(false);
+		firstScreen.AddComponent<FirstScreenController>().gamePlayScreenControllerGO = gamePlayScreen;
+		firstScreen.SetActive(true);
+
+		// The game makes the dialog and shows it; the strings request has no server here and only logs.
+		EngineHost.RunUntil(() => GDPRDialogController.instance != null, 300);
+		ConnectButtons(GDPRDialogController.instance);
+		EngineHost.RunUntil(() => GDPRDialogController.isVisible, 300);
+		EngineHost.RunFrames(30);
+		Press(GDPRDialogController.instance.gdprDialog1, "YesButton");
+		EngineHost.RunFrames(30);
+		Press(GDPRDialogController.instance.gdprDialog2, "AgreeButton");
+		EngineHost.RunUntil(() => !firstScreen.activeSelf, 600);
+
+		Console.WriteLine("GDPR choice: " + GDPRDialogController.gdprChoice);
+		foreach (ScreenController screen in UnityEngine.Object.FindObjectsOfType<ScreenController>())
+		{
+			Console.WriteLine("Active screen: " + screen.name);
+		}
+		return gamePlayScreen.activeSelf && !firstScreen.activeSelf ? 0 : 1;
+	}
+
+	private static void Press(GDPRDialog dialog, string buttonName)
+	{
+		Console.WriteLine("Pressing " + buttonName);
+		dialog.transform.Find(buttonName).GetComponent<Button>().onClick.Invoke();
+	}
+
+	// The dialog as the prefab holds it: a controller with two dialogs, their texts and buttons. It is registered
+	// before its components are added, so it is an asset and not a live object of the scene.
+	private static void MakeGDPRDialogPrefab()
+	{
+		GameObject root = new GameObject("GDPRDialogPrefab");
+		EngineHost.RegisterResource("GDPRDialog/GDPRDialogPrefab", root);
+		GDPRDialogController controller = root.AddComponent<GDPRDialogController>();
+
+		GDPRDialog dialog1 = MakeDialog(root, "GDPRDialog1", "Title", "Text1");
+		AddButton(dialog1, "YesButton");
+		AddButton(dialog1, "NoButton");
+		AddButton(dialog1, "LearnMoreButton");
+
+		GDPRDialog dialog2 = MakeDialog(root, "GDPRDialog2", "Text2");
+		AddButton(dialog2, "AgreeButton");
+		AddButton(dialog2, "BackButton");
+
+		controller.gdprDialog1 = dialog1;
+		controller.gdprDialog2 = dialog2;
+		controller.wideAspectRatio = 1.3f;
+		controller.veryTallAspectRatio = 0.5f;
+		controller.veryVeryTallAspectRatio = 0.6f;
+		controller.wideMatchScale = 1f;
+		controller.veryWideMatchScale = 1f;
+		controller.squareishMatchScale = 0.5f;
+	}
+
+	private static GDPRDialog MakeDialog(GameObject root, string name, params string[] texts)
+	{
+		GameObject dialogObject = new GameObject(name);
+		dialogObject.SetActive(false);
+		dialogObject.transform.parent = root.transform;
+		GDPRDialog dialog = dialogObject.AddComponent<GDPRDialog>();
+		dialog.animator = dialogObject.AddComponent<Animator>();
+		foreach (string text in texts)
+		{
+			AddText(dialogObject.transform, text);
+		}
+		return dialog;
+	}
+
+	private static void AddButton(GDPRDialog dialog, string name)
+	{
+		GameObject buttonObject = new GameObject(name);
+		buttonObject.transform.parent = dialog.transform;
+		buttonObject.AddComponent<Button>();
+		AddText(buttonObject.transform, "Text");
+	}
+
+	// The buttons' onClick targets, which Unity restores on the copy of the prefab.
+	private static void ConnectButtons(GDPRDialogController dialog)
+	{
+		Connect(dialog.gdprDialog1, "YesButton", dialog.OnGDPRYes);
+		Connect(dialog.gdprDialog1, "NoButton", dialog.OnGDPRNo);
+		Connect(dialog.gdprDialog1, "LearnMoreButton", dialog.OnLearnMoreButtonClicked);
+		Connect(dialog.gdprDialog2, "AgreeButton", dialog.OnGDPR2Agree);
+		Connect(dialog.gdprDialog2, "BackButton", dialog.OnGDPR2Back);
+	}
+
+	private static void Connect(GDPRDialog dialog, string buttonName, UnityEngine.Events.UnityAction onClick)
+	{
+		dialog.transform.Find(buttonName).GetComponent<Button>().onClick.AddListener(onClick);
+	}
+
+	private static void AddText(Transform parent, string name)
+	{
+		GameObject textObject = new GameObject(name);
+		textObject.transform.parent = parent;
+		textObject.AddComponent<Text>();
+	}
+}

@@ -1,0 +1,4 @@
+public static class AltSFXToggle
+{
+	public static bool noDisplayStuffInInspectorHolderForSwitchingSoundsUponRestartOnLose = false;
+}

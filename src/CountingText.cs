@@ -1,0 +1,91 @@
+using System.Collections;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// A number text that counts up or down to a target value; the text reads prefix + value + suffix.
+/// </summary>
+public class CountingText : MonoBehaviour
+{
+	public Text tweenContent;
+
+	public string prefix = "";
+
+	public string suffix = "";
+
+	public float countingTimeInSeconds = 1f;
+
+	public int currentValue;
+
+	public int targetValue;
+
+	protected TimeCounter time = new TimeCounter();
+
+	private Coroutine mCounting;
+
+	private void Awake()
+	{
+		if (tweenContent == null)
+			tweenContent = GetComponent<Text>();
+	}
+
+	public virtual void Start()
+	{
+		ShowValue(currentValue);
+	}
+
+	/// <summary>
+	/// Shows target at once.
+	/// </summary>
+	public void CountToTargetInt(int target)
+	{
+		if (mCounting != null)
+			StopCoroutine(mCounting);
+		mCounting = null;
+		targetValue = target;
+		ShowValue(target);
+		onTweenCompleteCallBack();
+	}
+
+	/// <summary>
+	/// Counts from the shown value to target over countingTimeInSeconds.
+	/// </summary>
+	public void CountTo(int target)
+	{
+		if (mCounting != null)
+			StopCoroutine(mCounting);
+		targetValue = target;
+		if (!gameObject.activeInHierarchy || countingTimeInSeconds <= 0f)
+		{
+			CountToTargetInt(target);
+			return;
+		}
+		mCounting = StartCoroutine(Counting(currentValue, target));
+	}
+
+	protected virtual void onTweenCompleteCallBack()
+	{
+		mCounting = null;
+	}
+
+	private IEnumerator Counting(int from, int to)
+	{
+		float elapsed = 0f;
+		while (elapsed < countingTimeInSeconds)
+		{
+			yield return null;
+			elapsed += Time.deltaTime;
+			ShowValue(Mathf.RoundToInt(Mathf.Lerp(from, to, elapsed / countingTimeInSeconds)));
+		}
+		ShowValue(to);
+		mCounting = null;
+		onTweenCompleteCallBack();
+	}
+
+	private void ShowValue(int value)
+	{
+		currentValue = value;
+		if (tweenContent != null)
+			tweenContent.text = prefix + value + suffix;
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace CysaNo
+{
+	public class BlockSpawner : MonoBehaviour
+	{
+	}
+}

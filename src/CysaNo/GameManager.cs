@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace CysaNo
+{
+	/// <summary>
+	/// The CysaNo game's manager.
+	/// </summary>
+	public class GameManager : MonoBehaviour
+	{
+	}
+}

@@ -1,0 +1,6 @@
+public enum SceneMode
+{
+	Quest,
+	Ask,
+	Timed
+}

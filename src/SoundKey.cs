@@ -1,0 +1,6 @@
+public enum SoundKey
+{
+	ToogleButton,
+	TutorialPanelClose,
+	TutorialPanelOpen
+}

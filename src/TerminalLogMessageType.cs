@@ -1,0 +1,4 @@
+public enum TerminalLogMessageType
+{
+	INFO_MESSAGE
+}

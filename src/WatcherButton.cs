@@ -1,0 +1,9 @@
+public enum WatcherButton
+{
+	Follow,
+	MapPack,
+	MoreGames,
+	NoAlterMaps,
+	UIVariationInverse,
+	UIVariationRestore
+}

@@ -1,0 +1,6 @@
+public enum WatcherStat
+{
+	DialogOptions,
+	MapPackPopup,
+	TutorialDialog
+}

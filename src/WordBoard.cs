@@ -1,0 +1,6 @@
+/// <summary>
+/// A word board, saved and loaded by Utilities.
+/// </summary>
+public class WordBoard
+{
+}

@@ -1,0 +1,4 @@
+// Stand-in for AdMob's app-open ad manager; nothing is asked of it.
+public class AdMobAppOpenAdManager
+{
+}

@@ -1,0 +1,5 @@
+// Stand-in for DOTween's TweenCallback: the void() callback of tweens and sequences.
+namespace DG.Tweening
+{
+	public delegate void TweenCallback();
+}

@@ -1,0 +1,15 @@
+// Stand-in for Firebase's DependencyStatus: the result of the dependency check.
+namespace Firebase
+{
+	public enum DependencyStatus
+	{
+		Available,
+		UnavailableDisabled,
+		UnavailableInvalid,
+		UnavilableMissing,
+		UnavailablePermission,
+		UnavailableUpdating,
+		UnavailableUpdaterequired,
+		UnavailableOther
+	}
+}

@@ -1,0 +1,11 @@
+// Stand-in for Google Play's ReviewErrorCode.
+namespace Google.Play.Review
+{
+	public enum ReviewErrorCode
+	{
+		NoError,
+		PlayStoreNotFound,
+		ErrorRequestingFlow,
+		ErrorLaunchingFlow
+	}
+}

@@ -1,0 +1,10 @@
+// Stands in for UnityEngine.AnimationEvent: a function called by name at a time of a clip.
+namespace UnityEngine
+{
+	public class AnimationEvent
+	{
+		public float time { get; set; }
+
+		public string functionName { get; set; }
+	}
+}

@@ -1,0 +1,22 @@
+// Stands in for UnityEngine.Collider2D: a 2D collider with its world bounds (no physics).
+namespace UnityEngine
+{
+	public class Collider2D : Behaviour
+	{
+		public Vector2 offset { get; set; }
+
+		public Bounds bounds
+		{
+			get
+			{
+				Vector3 size = Vector3.Scale(LocalSize(), transform.lossyScale);
+				return new Bounds(transform.TransformPoint(offset), new Vector3(Mathf.Abs(size.x), Mathf.Abs(size.y), 0f));
+			}
+		}
+
+		internal virtual Vector2 LocalSize()
+		{
+			return Vector2.zero;
+		}
+	}
+}

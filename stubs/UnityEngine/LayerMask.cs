@@ -1,0 +1,16 @@
+// Stands in for UnityEngine.LayerMask.
+using System;
+
+namespace UnityEngine
+{
+	[Serializable]
+	public struct LayerMask
+	{
+		int m_Mask;
+
+		public int value { get { return m_Mask; } set { m_Mask = value; } }
+
+		public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
+		public static implicit operator LayerMask(int intVal) { return new LayerMask { m_Mask = intVal }; }
+	}
+}

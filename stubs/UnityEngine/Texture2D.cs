@@ -1,0 +1,12 @@
+// Stands in for UnityEngine.Texture2D: an image's size; no pixels.
+namespace UnityEngine
+{
+	public class Texture2D : Texture
+	{
+		public Texture2D(int width, int height)
+		{
+			m_Width = width;
+			m_Height = height;
+		}
+	}
+}

@@ -1,0 +1,16 @@
+// Stand-in for Vuplex's IWebView: the web view the prefabs hold.
+using System.Threading.Tasks;
+
+namespace Vuplex.WebView
+{
+	public interface IWebView
+	{
+		string Url { get; }
+
+		void LoadUrl(string url);
+
+		void LoadHtml(string html);
+
+		Task<string> ExecuteJavaScript(string javaScript);
+	}
+}
