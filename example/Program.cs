@@ -26,8 +26,6 @@ public static class Program
 		firstScreen.SetActive(true);
 
 		// The game makes the dialog and shows it; the strings request has no server here and only logs.
-		EngineHost.RunUntil(() => GDPRDialogController.instance != null, 300);
-		ConnectButtons(GDPRDialogController.instance);
 		EngineHost.RunUntil(() => GDPRDialogController.isVisible, 300);
 		EngineHost.RunFrames(30);
 		Press(GDPRDialogController.instance.gdprDialog1, "YesButton");
@@ -58,13 +56,13 @@ public static class Program
 		GDPRDialogController controller = root.AddComponent<GDPRDialogController>();
 
 		GDPRDialog dialog1 = MakeDialog(root, "GDPRDialog1", "Title", "Text1");
-		AddButton(dialog1, "YesButton");
-		AddButton(dialog1, "NoButton");
-		AddButton(dialog1, "LearnMoreButton");
+		AddButton(dialog1, "YesButton", controller.OnGDPRYes);
+		AddButton(dialog1, "NoButton", controller.OnGDPRNo);
+		AddButton(dialog1, "LearnMoreButton", controller.OnLearnMoreButtonClicked);
 
 		GDPRDialog dialog2 = MakeDialog(root, "GDPRDialog2", "Text2");
-		AddButton(dialog2, "AgreeButton");
-		AddButton(dialog2, "BackButton");
+		AddButton(dialog2, "AgreeButton", controller.OnGDPR2Agree);
+		AddButton(dialog2, "BackButton", controller.OnGDPR2Back);
 
 		controller.gdprDialog1 = dialog1;
 		controller.gdprDialog2 = dialog2;
@@ -90,27 +88,13 @@ public static class Program
 		return dialog;
 	}
 
-	private static void AddButton(GDPRDialog dialog, string name)
+	// Each button's onClick calls the controller, as the prefab holds it; the game's copy calls the copy.
+	private static void AddButton(GDPRDialog dialog, string name, UnityEngine.Events.UnityAction onClick)
 	{
 		GameObject buttonObject = new GameObject(name);
 		buttonObject.transform.parent = dialog.transform;
-		buttonObject.AddComponent<Button>();
+		buttonObject.AddComponent<Button>().onClick.AddListener(onClick);
 		AddText(buttonObject.transform, "Text");
-	}
-
-	// The buttons' onClick targets, which Unity restores on the copy of the prefab.
-	private static void ConnectButtons(GDPRDialogController dialog)
-	{
-		Connect(dialog.gdprDialog1, "YesButton", dialog.OnGDPRYes);
-		Connect(dialog.gdprDialog1, "NoButton", dialog.OnGDPRNo);
-		Connect(dialog.gdprDialog1, "LearnMoreButton", dialog.OnLearnMoreButtonClicked);
-		Connect(dialog.gdprDialog2, "AgreeButton", dialog.OnGDPR2Agree);
-		Connect(dialog.gdprDialog2, "BackButton", dialog.OnGDPR2Back);
-	}
-
-	private static void Connect(GDPRDialog dialog, string buttonName, UnityEngine.Events.UnityAction onClick)
-	{
-		dialog.transform.Find(buttonName).GetComponent<Button>().onClick.AddListener(onClick);
 	}
 
 	private static void AddText(Transform parent, string name)

@@ -1,6 +1,7 @@
 // Part of the UnityEngine stand-in (internal): Object.Instantiate's copy. The copy of a GameObject holds a copy of its
 // hierarchy and components; script fields are copied as Unity serializes them (public or [SerializeField], of
-// serializable types), stand-in components copy all their state; references into the copied hierarchy point into the copy.
+// serializable types), stand-in components copy all their state; references into the copied hierarchy point into the copy,
+// and so do listeners on methods of its objects, as Unity's persistent listeners do.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -140,6 +141,9 @@ namespace UnityEngine
 			if (value is Object o)
 				return map.TryGetValue(o, out object mapped) ? mapped : o;
 			Type t = value.GetType();
+			// A listener on a method of an object inside the copy is a persistent one: it calls that method of the copy.
+			if (value is Delegate call && call.Target is Object target && map.TryGetValue(target, out object copiedTarget))
+				return Delegate.CreateDelegate(t, copiedTarget, call.Method);
 			if (t.IsPrimitive || t.IsEnum || value is string || value is decimal || value is Delegate || value is Type)
 				return value;
 			if (t.IsValueType)
