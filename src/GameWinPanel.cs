@@ -281,9 +281,9 @@ public class GameWinPanel : MonoBehaviour, ReviewHandlerListener
 		else
 		{
 			AudioClip[] array = this.useAltSounds ? this.countingSoundsAlt : this.countingSounds;
-			// Counts down from seconds to at most 30 below it, so 31 frames at most: 45 s runs
-			// from 45 to 15.
-			for (int j = seconds; j >= Mathf.Max(0, seconds - 30); j--)
+			// Counts up to seconds from at most 30 below it, so 31 frames at most: 45 s runs
+			// from 15 to 45.
+			for (int j = Mathf.Max(0, seconds - 30); j <= seconds; j++)
 			{
 				if (j == seconds || seconds - j == 30 || j % 10 == 0)
 				{
@@ -299,11 +299,11 @@ public class GameWinPanel : MonoBehaviour, ReviewHandlerListener
 					});
 				}
 				// The final array.Length frames play the clips in order: with 45 s and 3 clips,
-				// frames 17, 16 and 15 play clips 0, 1 and 2.
-				if (j < Mathf.Max(0, seconds - 30) + array.Length)
+				// frames 43, 44 and 45 play clips 0, 1 and 2.
+				if (j > seconds - array.Length)
 				{
 					countingSoundSource.pitch = UnityEngine.Random.Range(0.9f, 1.1f);
-					countingSoundSource.PlayOneShot(array[Mathf.Max(0, seconds - 30) + array.Length - 1 - j]);
+					countingSoundSource.PlayOneShot(array[j - (seconds - array.Length) - 1]);
 				}
 				yield return new WaitForSeconds(0.05f);
 			}

@@ -224,8 +224,11 @@ public class LevelHudTests
 	{
 		EngineHost.Reset();
 		var gui = Hud(2);
+		SpeedUpBonus.speedUpBonusCounter = 1;
 		gui.NextLevelButton();
 		EngineHost.Frame();
+		Assert.True(SpeedUpBonus.activateSpeedUpBonus);
+		Assert.Equal(0, SpeedUpBonus.speedUpBonusCounter);
 		Assert.Equal("Level4", EngineHost.ActiveScene);
 		Assert.Equal(1, ApplicationModel.selectedLevelToPlayNowIndex);
 		Assert.Equal(3, ApplicationModel.selectedLevelNumber);

@@ -215,7 +215,7 @@ public class ServicesTests
 		Assert.False(panel.buttonsContainer.activeSelf);
 		EngineHost.RunSeconds(4f);
 		Assert.Equal("20", panel.scoreText.text);
-		Assert.Equal("00:15", panel.timeText.text);
+		Assert.Equal("00:45", panel.timeText.text);
 		Assert.True(panel.buttonsContainer.activeSelf);
 		Assert.True(Vector3.Distance(Vector3.zero, panel.buttonsContainer.transform.localPosition) < 0.01f);
 		Assert.Equal(new[] { "ShowInterstitial" }, ads.calls);

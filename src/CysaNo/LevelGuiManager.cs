@@ -741,7 +741,11 @@ namespace CysaNo {
             }
 
             ApplicationModel.selectedLevelNumber += 1;
+            bool carrySlowMotion = SlowMotionBonus.activateSlowMotionBonus, carrySpeedUp = SpeedUpBonus.activateSpeedUpBonus, carryClearObstacles = ClearObstaclesBlockadeBonus.activateClearObstaclesBonus;
             ResetVars();
+            SlowMotionBonus.activateSlowMotionBonus = carrySlowMotion;
+            SpeedUpBonus.activateSpeedUpBonus = carrySpeedUp;
+            ClearObstaclesBlockadeBonus.activateClearObstaclesBonus = carryClearObstacles;
 
             var sceneToLoad = SceneManager.GetActiveScene().name;
 
