@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Base of the dialogs: a dialog is shown and hidden by scale, so it keeps running while hidden.
+/// Base of the dialogs: showing activates a dialog; it is hidden by scale, so it keeps running while hidden.
 /// </summary>
 public class GenericDialogController : IButtonHandler
 {
@@ -45,6 +45,8 @@ public class GenericDialogController : IButtonHandler
 	public virtual void Show(bool shouldShow, bool shouldAdjustPosition = true)
 	{
 		isShowing = shouldShow;
+		if (shouldShow)
+			gameObject.SetActive(true);
 		transform.localScale = shouldShow ? mShownScale : Vector3.zero;
 		if (shouldShow && shouldAdjustPosition)
 			transform.localPosition = new Vector3(0f, 0f, transform.localPosition.z);

@@ -1,7 +1,4 @@
 using System;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using Unity.Advertisement.IosSupport;
 using Unity.Advertisement.IosSupport.Components;
@@ -255,36 +252,6 @@ public class GdprTests
 		Assert.Equal(0.5f, c.GetComponent<CanvasScaler>().matchWidthOrHeight);
 	}
 
-	// Serves one answer on 127.0.0.1 and points the stand-in's outside requests at it.
-	static HttpListener Serve(int status, string body, string[] requested)
-	{
-		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-		probe.Stop();
-		HttpListener server = new HttpListener();
-		server.Prefixes.Add("http://127.0.0.1:" + port + "/");
-		server.Start();
-		server.BeginGetContext(ar =>
-		{
-			try
-			{
-				HttpListenerContext ctx = server.EndGetContext(ar);
-				requested[0] = ctx.Request.Url.PathAndQuery;
-				byte[] bytes = Encoding.UTF8.GetBytes(body);
-				ctx.Response.StatusCode = status;
-				ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-				ctx.Response.Close();
-			}
-			catch (Exception)
-			{
-				// The listener was closed before a request came.
-			}
-		}, null);
-		EngineHost.WebRedirect = "http://127.0.0.1:" + port;
-		return server;
-	}
-
 	static void RunUntilAnswered(Func<bool> done)
 	{
 		for (int i = 0; i < 500 && !done(); i++)
@@ -300,13 +267,13 @@ public class GdprTests
 		EngineHost.Reset();
 		NoChoice();
 		EngineHost.SystemLanguage = SystemLanguage.French;
-		string[] requested = new string[1];
-		using (HttpListener server = Serve(200, "{\"title\":\"Titre\",\"text1\":\"Un\",\"text2\":\"Deux\",\"yestext\":\"Oui\",\"notext\":\"Non\",\"learnmoreURL\":\"https://example.org/fr\"}\n", requested))
+		using (LocalHttpServer server = new LocalHttpServer(r => (200, "{\"title\":\"Titre\",\"text1\":\"Un\",\"text2\":\"Deux\",\"yestext\":\"Oui\",\"notext\":\"Non\",\"learnmoreURL\":\"https://example.org/fr\"}\n")))
 		{
+			EngineHost.WebRedirect = server.BaseUrl;
 			Build(new GameObject("Dialog"));
 			RunUntilAnswered(() => GDPRDialogController.learnMoreURL == "https://example.org/fr");
+			Assert.EndsWith("/exec?lang=French", server.Requests[0]);
 		}
-		Assert.EndsWith("/exec?lang=French", requested[0]);
 		Assert.Equal(new[] { "Titre", "Un", "Deux", "Oui", "Non" }, new[] { GDPRDialogController.titleText, GDPRDialogController.text1, GDPRDialogController.text2, GDPRDialogController.yesText, GDPRDialogController.noText });
 	}
 
@@ -315,9 +282,9 @@ public class GdprTests
 	{
 		EngineHost.Reset();
 		NoChoice();
-		string[] requested = new string[1];
-		using (HttpListener server = Serve(500, "{}\n", requested))
+		using (LocalHttpServer server = new LocalHttpServer(r => (500, "{}\n")))
 		{
+			EngineHost.WebRedirect = server.BaseUrl;
 			Build(new GameObject("Dialog"));
 			RunUntilAnswered(() => EngineHost.Logs.Exists(l => l.Contains("500")));
 		}
