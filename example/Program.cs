@@ -25,7 +25,7 @@ public static class Program
 		firstScreen.AddComponent<FirstScreenController>().gamePlayScreenControllerGO = gamePlayScreen;
 		firstScreen.SetActive(true);
 
-		// The game makes the dialog and shows it; the strings request has no server here and only logs.
+		// The game makes the dialog; it shows once its strings request has answered (here it fails and only logs).
 		EngineHost.RunUntil(() => GDPRDialogController.isVisible, 300);
 		EngineHost.RunFrames(30);
 		Press(GDPRDialogController.instance.gdprDialog1, "YesButton");
@@ -58,7 +58,6 @@ public static class Program
 		GDPRDialog dialog1 = MakeDialog(root, "GDPRDialog1", "Title", "Text1");
 		AddButton(dialog1, "YesButton", controller.OnGDPRYes);
 		AddButton(dialog1, "NoButton", controller.OnGDPRNo);
-		AddButton(dialog1, "LearnMoreButton", controller.OnLearnMoreButtonClicked);
 
 		GDPRDialog dialog2 = MakeDialog(root, "GDPRDialog2", "Text2");
 		AddButton(dialog2, "AgreeButton", controller.OnGDPR2Agree);
@@ -66,12 +65,6 @@ public static class Program
 
 		controller.gdprDialog1 = dialog1;
 		controller.gdprDialog2 = dialog2;
-		controller.wideAspectRatio = 1.3f;
-		controller.veryTallAspectRatio = 0.5f;
-		controller.veryVeryTallAspectRatio = 0.6f;
-		controller.wideMatchScale = 1f;
-		controller.veryWideMatchScale = 1f;
-		controller.squareishMatchScale = 0.5f;
 	}
 
 	private static GDPRDialog MakeDialog(GameObject root, string name, params string[] texts)

@@ -30,7 +30,6 @@ public class AudioManager : MonoBehaviour
 			mInstance = this;
 		mSoundSource = gameObject.AddComponent<AudioSource>();
 		mMusicSource = gameObject.AddComponent<AudioSource>();
-		mMusicSource.loop = true;
 		TurnOnSound(PlayerPrefs.GetInt(UserInfomation.SOUND_ON_KEY, 1) == 1);
 		TurnOnMusic(PlayerPrefs.GetInt(UserInfomation.MUSIC_ON_KEY, 1) == 1);
 	}

@@ -19,31 +19,22 @@ public static class BackPressedManager
 		handlers.Add(new KeyValuePair<int, Action>(priority, onBackPressed));
 	}
 
-	/// <summary>
-	/// Returns false when no handler was waiting. Handlers whose object is gone are dropped.
-	/// </summary>
-	public static bool OnBackPressed()
+	public static void OnBackPressed()
 	{
-		while (handlers.Count > 0)
+		if (handlers.Count == 0)
 		{
-			int top = 0;
-			for (int i = 1; i < handlers.Count; i++)
-			{
-				if (handlers[i].Key >= handlers[top].Key)
-				{
-					top = i;
-				}
-			}
-			Action handler = handlers[top].Value;
-			handlers.RemoveAt(top);
-			UnityEngine.Object target = handler.Target as UnityEngine.Object;
-			if (handler.Target is UnityEngine.Object && target == null)
-			{
-				continue;
-			}
-			handler();
-			return true;
+			return;
 		}
-		return false;
+		int top = 0;
+		for (int i = 1; i < handlers.Count; i++)
+		{
+			if (handlers[i].Key >= handlers[top].Key)
+			{
+				top = i;
+			}
+		}
+		Action handler = handlers[top].Value;
+		handlers.RemoveAt(top);
+		handler();
 	}
 }

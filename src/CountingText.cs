@@ -17,8 +17,6 @@ public class CountingText : MonoBehaviour
 
 	public int currentValue;
 
-	public int targetValue;
-
 	protected TimeCounter time = new TimeCounter();
 
 	private Coroutine mCounting;
@@ -31,7 +29,6 @@ public class CountingText : MonoBehaviour
 
 	public virtual void Start()
 	{
-		ShowValue(currentValue);
 	}
 
 	/// <summary>
@@ -42,7 +39,6 @@ public class CountingText : MonoBehaviour
 		if (mCounting != null)
 			StopCoroutine(mCounting);
 		mCounting = null;
-		targetValue = target;
 		ShowValue(target);
 		onTweenCompleteCallBack();
 	}
@@ -54,8 +50,7 @@ public class CountingText : MonoBehaviour
 	{
 		if (mCounting != null)
 			StopCoroutine(mCounting);
-		targetValue = target;
-		if (!gameObject.activeInHierarchy || countingTimeInSeconds <= 0f)
+		if (!gameObject.activeInHierarchy)
 		{
 			CountToTargetInt(target);
 			return;

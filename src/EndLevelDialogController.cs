@@ -18,15 +18,11 @@ public class EndLevelDialogController : GenericDialogController
 	}
 
 	/// <summary>
-	/// Any button closes the dialog: onComplete runs once, or the dialog hides itself when nobody waits for it.
+	/// Any button closes the dialog through onComplete.
 	/// </summary>
 	public override void HandleButtonClick(GenericButton button)
 	{
-		Action completed = onComplete;
-		onComplete = null;
-		if (completed != null)
-			completed();
-		else
-			Show(false, true);
+		if (onComplete != null)
+			onComplete();
 	}
 }

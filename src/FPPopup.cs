@@ -7,10 +7,7 @@ public class FPPopup : MonoBehaviour
 {
     public virtual void PlaySound()
     {
-        if (sound != null && AudioController.my != null)
-        {
-            AudioController.my.PlaySound(sound, 1f);
-        }
+        AudioController.my.PlaySound(sound, 1f);
     }
 
     public virtual void Hide()

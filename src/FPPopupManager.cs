@@ -38,10 +38,10 @@ public class FPPopupManager : MonoBehaviour
 
 	public virtual void OnPopupCompletedCallback(FPPopup popup)
 	{
-		// When nothing is left to pop, the current set is completed but stays current.
 		if (this.currentPopupSet != null && !this.PlayNext())
 		{
 			this.currentPopupSet.Completed();
+			this.currentPopupSet = null;
 		}
 	}
 

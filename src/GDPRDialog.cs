@@ -8,7 +8,7 @@ public class GDPRDialog : MonoBehaviour
 {
     public Animator animator;
 
-    private void Start()
+    private void Awake()
     {
         ResetAnimationParameters();
     }
@@ -28,7 +28,6 @@ public class GDPRDialog : MonoBehaviour
 
     private void ResetAnimationParameters()
     {
-        // Runs in Start, so a Show before the first frame can have its flag reset to false here.
         animator.SetBool("isVisible", false);
     }
 }

@@ -3,22 +3,25 @@ using UnityEngine;
 
 public partial class GDPRDialogController
 {
-	/// <summary>
-	/// Shows the dialog if it should show on start, waits until the choice is broadcast, then hands
-	/// it to every screen.
-	/// </summary>
-	private IEnumerator WaitForConsent()
-	{
-		CheckIfShouldAutoShowDialog();
+    private Coroutine textRequest;
 
-		while (isVisible || gdprChoice == null)
-		{
-			yield return null;
-		}
+    /// <summary>
+    /// Once the strings request has answered, shows the dialog if it should show on start, waits
+    /// until the choice is broadcast, then hands it to every screen.
+    /// </summary>
+    private IEnumerator WaitForConsent()
+    {
+        yield return textRequest;
+        CheckIfShouldAutoShowDialog();
 
-		foreach (ScreenController screen in FindObjectsOfType<ScreenController>())
-		{
-			screen.OnGDPRChanged(gdprChoice);
-		}
-	}
+        while (isVisible || gdprChoice == null)
+        {
+            yield return null;
+        }
+
+        foreach (ScreenController screen in FindObjectsOfType<ScreenController>())
+        {
+            screen.OnGDPRChanged(gdprChoice);
+        }
+    }
 }

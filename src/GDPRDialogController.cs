@@ -237,10 +237,9 @@ public partial class GDPRDialogController : MonoBehaviour
                 break;
             }
 
-            // The final byte of the response is dropped before decoding.
             string responseString = System.Text.Encoding.UTF8.GetString(
                     www.downloadHandler.data, 0,
-                    www.downloadHandler.data.Length - 1);
+                    www.downloadHandler.data.Length);
             Debug.Log("Response from server: " + responseString);
             Dictionary<string, string> strings =
                     responseString.DeserializeJSONStringDictionary();
@@ -356,7 +355,7 @@ public partial class GDPRDialogController : MonoBehaviour
         AdjustPositions();
 
         // Use google sheets to get the localized text
-        StartCoroutine(GetText());
+        textRequest = StartCoroutine(GetText());
     }
 
     /// <summary>

@@ -6,6 +6,7 @@ public partial class GameServicesManager
 
 	private void Awake()
 	{
+		mInstance = this;
 		// The game service's proxy sits on the manager's object; without one no game service is
 		// present.
 		gameServiceProxy = GetComponent<GameServicesProxy>();

@@ -269,7 +269,7 @@ public class GameWinPanel : MonoBehaviour, ReviewHandlerListener
 			}
 		}
 		yield return new WaitForSeconds(0.5f);
-		// Only the seconds part counts down; the minutes stay fixed on screen.
+		// Only the seconds part counts up; the minutes stay fixed on screen.
 		int minutes = Mathf.FloorToInt(this.timeInSeconds / 60f);
 		int seconds = Mathf.FloorToInt(this.timeInSeconds % 60f);
 		if (this.timeInSeconds == 0f)

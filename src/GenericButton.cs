@@ -37,7 +37,7 @@ public class GenericButton : MonoBehaviour
 
 	protected IButtonHandler mButtonHandler;
 
-	// The button whose press is under way; no other button can be pressed until it is handled.
+	// The button the mouse pressed; no other button can be pressed until its press is handled.
 	private static GenericButton sPressedButton;
 
 	public virtual void Awake()
@@ -79,15 +79,15 @@ public class GenericButton : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		if (!clickable || !CanClick(gameObject))
+		if (!clickable || !IsValidClick() || !CanClick(gameObject))
 			return;
+		sPressedButton = this;
 		handleMouseDown();
 	}
 
 	public virtual void handleMouseDown()
 	{
 		mIsClicked = true;
-		sPressedButton = this;
 	}
 
 	public virtual void OnMouseUp()
@@ -95,18 +95,12 @@ public class GenericButton : MonoBehaviour
 		if (!mIsClicked)
 			return;
 		mIsClicked = false;
-		if (IsValidClick())
-			InvokeClickHandler();
+		InvokeClickHandler();
 		ReleasePress();
 	}
 
-	/// <summary>
-	/// A key going down presses the button as the mouse would.
-	/// </summary>
 	public virtual void HandleKeyDownFromNonTouch()
 	{
-		if (!mIsClicked && clickable)
-			handleMouseDown();
 	}
 
 	public virtual void InvokeClickHandler()

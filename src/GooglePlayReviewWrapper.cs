@@ -15,10 +15,6 @@ public class GooglePlayReviewWrapper : MonoBehaviour
 		// Only one review handler is kept, so an existing one is used before a new one is added.
 		if (ReviewHandler == null)
 		{
-			ReviewHandler = GetComponent<ReviewHandler>();
-		}
-		if (ReviewHandler == null)
-		{
 			ReviewHandler = FindObjectOfType<ReviewHandler>();
 		}
 		if (ReviewHandler == null)

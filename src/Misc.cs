@@ -5,8 +5,6 @@ public static class Misc
 	/// </summary>
 	public static string AddOrdinal(int number)
 	{
-		if (number <= 0)
-			return number.ToString();
 		switch (number % 100)
 		{
 			case 11:

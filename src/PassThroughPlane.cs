@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// A plane that takes mouse and touch drags and turns them into a scroll position (x), eased
-/// towards targetLerpX; over a grid of items it can also move by itself to an item.
+/// A plane that takes mouse and touch drags as a scroll position (x) and a target for it
+/// (targetLerpX); over a grid of items it can also move by itself to an item.
 /// </summary>
 public class PassThroughPlane : MonoBehaviour
 {
@@ -52,7 +52,6 @@ public class PassThroughPlane : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		previousX = x;
 	}
 
 	public virtual void OnMouseDrag()
@@ -61,7 +60,6 @@ public class PassThroughPlane : MonoBehaviour
 
 	public virtual void OnMouseUp()
 	{
-		previousX = x;
 	}
 
 	public void handleUpDrag()
@@ -97,21 +95,24 @@ public class PassThroughPlane : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The move to centre runs mDeltaAnimationFrame frames, bringing the grid to
-	/// mTargetGridMarginTop, then reports OnDoneTweening.
+	/// An automatic move ends at the next frame; the move to centre runs mDeltaAnimationFrame
+	/// frames, bringing the grid to mTargetGridMarginTop. Either then reports OnDoneTweening.
 	/// </summary>
 	private void LateUpdate()
 	{
-		if (mState != SwipingState.AUTO_MOVE_TO_CENTER)
+		if (mState == SwipingState.IDLE)
 			return;
-		mAnimationProgress++;
-		int framesLeft = mDeltaAnimationFrame - mAnimationProgress;
-		if (framesLeft > 0)
+		if (mState == SwipingState.AUTO_MOVE_TO_CENTER)
 		{
-			mGridDescriptionMarginTop += (mTargetGridMarginTop - mGridDescriptionMarginTop) / (framesLeft + 1);
-			return;
+			mAnimationProgress++;
+			int framesLeft = mDeltaAnimationFrame - mAnimationProgress;
+			if (framesLeft > 0)
+			{
+				mGridDescriptionMarginTop += (mTargetGridMarginTop - mGridDescriptionMarginTop) / (framesLeft + 1);
+				return;
+			}
+			mGridDescriptionMarginTop = mTargetGridMarginTop;
 		}
-		mGridDescriptionMarginTop = mTargetGridMarginTop;
 		mState = SwipingState.IDLE;
 		SendMessage("OnDoneTweening");
 	}

@@ -69,7 +69,7 @@ public class RubberButton : GenericButton
 	{
 		bool isPress = mReleasedAsButton;
 		mReleasedAsButton = false;
-		if (isPress && IsValidClick())
+		if (isPress)
 			InvokeClickHandler();
 		ReleasePress();
 	}

@@ -32,7 +32,6 @@ public class SnapScrollRect : MonoBehaviour
 
 	public virtual IEnumerator CreateContentAsCoroutine()
 	{
-		CreateContent();
 		yield break;
 	}
 

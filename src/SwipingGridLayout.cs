@@ -14,18 +14,9 @@ public class SwipingGridLayout : MonoBehaviour
 		get { return items.Count; }
 	}
 
-	/// <summary>
-	/// The layout index of item, or of the item it belongs to; -1 if it is not in the grid.
-	/// </summary>
 	public int GetItemLayoutIndexOf(GameObject item)
 	{
-		for (Transform t = item != null ? item.transform : null; t != null; t = t.parent)
-		{
-			int index = items.IndexOf(t.gameObject);
-			if (index >= 0)
-				return index;
-		}
-		return -1;
+		return items.IndexOf(item);
 	}
 
 	public GameObject GetRealGameObject(int index)

@@ -1,8 +1,7 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Switches between the screens of the scene and keeps the popups that are shown over them.
+/// Switches between the screens of the scene and shows and hides the popups over them.
 /// </summary>
 public class ViewManager : MonoBehaviour
 {
@@ -14,8 +13,6 @@ public class ViewManager : MonoBehaviour
 
 	public GameObject mainMenuScreenControllerGO;
 	public GameObject gameWonScreenControllerGO;
-
-	private List<GenericDialogController> popUps = new List<GenericDialogController>();
 
 	private void Awake()
 	{
@@ -66,17 +63,13 @@ public class ViewManager : MonoBehaviour
 
 	public void addPopUp(GenericDialogController popUp)
 	{
-		if (!popUps.Contains(popUp))
-		{
-			popUps.Add(popUp);
-		}
 		popUp.Show(true, true);
 	}
 
 	public void removePopUp(GenericDialogController popUp)
 	{
-		// A destroyed dialog is only dropped from the list
-		if (popUps.Remove(popUp) && popUp != null)
+		// GameScreenController.YesNoDialogClosed hands in a dialog it never opened
+		if (popUp != null)
 		{
 			popUp.Show(false, true);
 		}
@@ -84,10 +77,6 @@ public class ViewManager : MonoBehaviour
 
 	public void GoToMainMenu()
 	{
-		foreach (GenericDialogController popUp in popUps.ToArray())
-		{
-			removePopUp(popUp);
-		}
 		SwitchToController(mainMenuScreenControllerGO);
 	}
 }

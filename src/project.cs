@@ -140,8 +140,7 @@ public partial class GameServicesManager : MonoBehaviour
 	{
 		if (mInstance == null)
 		{
-			// The new component's Start later sets mInstance. Until then, each call here creates
-			// another GameObject.
+			// The new component's Awake sets mInstance, so later calls return it.
 			return new GameObject("GameServicesManager").AddComponent<GameServicesManager>();
 		}
 		return mInstance;

@@ -5,6 +5,11 @@ public static class LeanLocalization
 {
 	public static readonly Dictionary<string, string> CurrentTranslations = new Dictionary<string, string>();
 
+	static LeanLocalization()
+	{
+		UnityEngine.EngineHost.s_OnReset += () => CurrentTranslations.Clear();
+	}
+
 	public static string GetTranslationText(string name)
 	{
 		string text;

@@ -234,7 +234,7 @@ public class BehaviourTests
 		EngineHost.Frame();
 		Assert.Same(p.transform, Assert.Single(Clones("Fly")).transform.parent);
 		Assert.Same(p.transform, Assert.Single(Clones("Trail")).transform.parent);
-		p.gameObject.SendMessage("OnCollisionEnter", EngineHost.MakeCollision(p.transform.position, Vector3.right));
+		p.gameObject.SendMessage("OnCollisionEnter", EngineHost.MakeCollision(Vector3.right));
 		GameObject burst = Assert.Single(Clones("Impact"));
 		Near(Vector3.right, burst.transform.rotation * Vector3.up);
 	}

@@ -44,13 +44,16 @@ public class ButtonTests
 	}
 
 	[Fact]
-	public void RubberButtonPress_ZoomsInAndOut_ThenHandsClickToNearestHandler()
+	public void CloseDialogButton_ZoomsInAndOut_HandsClickToNearestHandler_ThenDeactivatesDialog()
 	{
 		EngineHost.Reset();
 		var outer = Root(out GameObject root);
 		var inner = Child("Dialog", root).AddComponent<RecordingHandler>();
-		var button = Child("Close", inner.gameObject).AddComponent<CloseDialogButton>();
+		var row = Child("Row", inner.gameObject);
+		row.AddComponent<IButtonHandler>();
+		var button = Child("Close", row).AddComponent<CloseDialogButton>();
 		button.dialog = Child("Panel", root);
+		var leaf = Child("Leaf", Child("Row", button.dialog));
 		root.SetActive(true);
 		EngineHost.Frame();
 
@@ -61,11 +64,13 @@ public class ButtonTests
 		button.SendMessage("OnMouseUp");
 		button.SendMessage("OnMouseUpAsButton");
 		Assert.Empty(inner.calls);
+		Assert.True(button.dialog.activeSelf);
 		EngineHost.RunFrames(30);
 		Assert.Equal(1f, button.transform.localScale.x, 3);
 		Assert.Equal(new[] { "pre:Close", "click:Close" }, inner.calls);
 		Assert.Empty(outer.calls);
 		Assert.True(GenericButton.CanClick(root));
+		Assert.False(button.dialog.activeSelf || leaf.transform.parent.gameObject.activeSelf || leaf.activeSelf);
 	}
 
 	[Fact]
@@ -76,12 +81,16 @@ public class ButtonTests
 		var button = Child("Close", root).AddComponent<CloseDialogButton>();
 		button.dialog = Child("Panel", root);
 		var other = Toggle(root, "Other");
+		Child("Scene", root).AddComponent<SimpleSceneScreenController>().mTransitioningObject = root;
+		var options = Child("Options", root).AddComponent<OptionsButton>();
 		root.SetActive(true);
 		EngineHost.Frame();
 
 		Click(button.gameObject, asButton: false);
 		button.clickable = false;
 		Click(button.gameObject);
+		options.SendMessage("OnMouseDown");
+		Assert.False(options.isClicked());
 		Assert.Empty(handler.calls);
 
 		button.clickable = true;
@@ -92,6 +101,8 @@ public class ButtonTests
 		button.SendMessage("OnMouseUpAsButton");
 		EngineHost.RunFrames(30);
 		Assert.Equal(new[] { "pre:Close", "click:Close" }, handler.calls);
+		other.handleMouseDown();
+		Assert.True(GenericButton.CanClick(root));
 	}
 
 	[Fact]
@@ -113,24 +124,6 @@ public class ButtonTests
 		}
 		Assert.False(card.handleOnMouseUpAsButton);
 		Assert.Equal(new[] { "pre:Set", "click:Set" }, handler.calls);
-	}
-
-	[Fact]
-	public void CloseDialogButton_DeactivatesDialogAndAllChildren()
-	{
-		EngineHost.Reset();
-		var handler = Root(out GameObject root);
-		var button = Child("Close", root).AddComponent<CloseDialogButton>();
-		button.dialog = Child("Dialog", root);
-		var leaf = Child("Leaf", Child("Row", button.dialog));
-		root.SetActive(true);
-		EngineHost.Frame();
-
-		Click(button.gameObject);
-		Assert.False(button.dialog.activeSelf);
-		Assert.False(leaf.transform.parent.gameObject.activeSelf);
-		Assert.False(leaf.activeSelf);
-		Assert.Equal(2, handler.calls.Count);
 	}
 
 	[Fact]
@@ -160,8 +153,6 @@ public class ButtonTests
 		EngineHost.Frame();
 		Assert.False(a.selectedStateLayer.gameObject.activeSelf);
 
-		a.SendMessage("OnMouseDown");
-		Assert.False(a.selectedStateLayer.gameObject.activeSelf);
 		a.handleMouseDown();
 		b.handleMouseDown();
 		Assert.True(a.selectedStateLayer.gameObject.activeSelf);

@@ -17,7 +17,7 @@ public class DialogTests
 		return dialog;
 	}
 
-	// An active options dialog whose sound toggle carries a label; the screen controller beside it says whether a level is in play.
+	// An active options dialog; the screen controller beside it says whether a level is in play.
 	static OptionsDialogController Options(out Text soundLabel, out ScreenController screen)
 	{
 		var go = Go("OptionsDialog");
@@ -104,17 +104,17 @@ public class DialogTests
 	public void OptionsDialog_TogglesFollowAudioManager_AtStartAndEachFrame()
 	{
 		EngineHost.Reset();
-		PlayerPrefs.SetInt(UserInfomation.SOUND_ON_KEY, 0);
+		PlayerPrefs.SetInt(UserInfomation.MUSIC_ON_KEY, 0);
 		var dialog = Options(out Text soundLabel, out _);
-		Assert.False(dialog.mSoundToggle.isOn);
-		Assert.True(dialog.mMusicToggle.isOn);
-		Assert.Equal("Turn on", soundLabel.text);
-
-		AudioManager.Get().TurnOnSound(true);
-		AudioManager.Get().TurnOnMusic(false);
-		EngineHost.Frame();
 		Assert.True(dialog.mSoundToggle.isOn);
 		Assert.False(dialog.mMusicToggle.isOn);
+		Assert.Equal("Turn off", soundLabel.text);
+
+		AudioManager.Get().TurnOnSound(false);
+		AudioManager.Get().TurnOnMusic(true);
+		EngineHost.Frame();
+		Assert.False(dialog.mSoundToggle.isOn);
+		Assert.True(dialog.mMusicToggle.isOn);
 	}
 
 	[Fact]
@@ -320,7 +320,7 @@ public class DialogTests
 		var second = Go("Tutorial 2", go);
 		go.SetActive(true);
 		EngineHost.Frame();
-		Assert.False(tutorial.isShowing);
+		Assert.Equal(Vector3.zero, go.transform.localScale);
 
 		var stranger = Go("Stranger").AddComponent<BoxCollider>();
 		tutorial.OnTriggerEnter(stranger);

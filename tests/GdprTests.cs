@@ -19,10 +19,6 @@ public class GdprTests
 		GDPRDialogController.isVisible = false;
 		GDPRDialogController.instance = null;
 		GDPRDialogController.titleText = "Title";
-		GDPRDialogController.text1 = "First";
-		GDPRDialogController.text2 = "Second";
-		GDPRDialogController.yesText = "Yes";
-		GDPRDialogController.noText = "No";
 		GDPRDialogController.learnMoreURL = "https://example.org/privacy";
 		CarController.trafficStarted = false;
 	}
@@ -72,7 +68,8 @@ public class GdprTests
 	{
 		RegisterPrefab();
 		GDPRDialogController.CreateInstance(true);
-		EngineHost.RunFrames(2);
+		EngineHost.RunUntil(() => EngineHost.Logs.Contains("Cannot connect to destination host"));
+		EngineHost.Frame();
 		return GDPRDialogController.instance;
 	}
 
@@ -87,6 +84,7 @@ public class GdprTests
 		EngineHost.Reset();
 		GDPRDialog dialog = Dialog(new GameObject("root"), "Dialog");
 		dialog.Show();
+		EngineHost.Frame();
 		Assert.True(dialog.gameObject.activeSelf);
 		Assert.True(dialog.animator.GetBool("isVisible"));
 		dialog.Hide();
@@ -103,12 +101,8 @@ public class GdprTests
 		GDPRDialogController c = GDPRDialogController.instance;
 		Assert.NotSame(prefab, c.gameObject);
 		SceneManager.LoadScene("Next");
-		EngineHost.RunFrames(2);
-		Assert.True(c != null);
-		Assert.True(GDPRDialogController.isVisible && c.gdprDialog1.gameObject.activeSelf);
-		Assert.Equal("Title", TextOf(c.gdprDialog1, "Title"));
-		Assert.Equal("No", TextOf(c.gdprDialog1, "NoButton/Text"));
-		Assert.Equal("Second", TextOf(c.gdprDialog2, "Text2"));
+		Assert.True(EngineHost.RunUntil(() => GDPRDialogController.isVisible, 100));
+		Assert.True(c != null && c.gdprDialog1.gameObject.activeSelf);
 		Assert.True(c.blackAreaAnimator.GetBool("isVisible"));
 
 		c.OnGDPRYes();
@@ -262,19 +256,22 @@ public class GdprTests
 	}
 
 	[Fact]
-	public void GetTextLoadsTheStringsForTheSystemLanguage()
+	public void DialogShowsTheStringsLoadedForTheSystemLanguage()
 	{
 		EngineHost.Reset();
 		NoChoice();
 		EngineHost.SystemLanguage = SystemLanguage.French;
-		using (LocalHttpServer server = new LocalHttpServer(r => (200, "{\"title\":\"Titre\",\"text1\":\"Un\",\"text2\":\"Deux\",\"yestext\":\"Oui\",\"notext\":\"Non\",\"learnmoreURL\":\"https://example.org/fr\"}\n")))
+		using (LocalHttpServer server = new LocalHttpServer(r => (200, "{\"title\":\"Titre\",\"text1\":\"Un\",\"text2\":\"Deux\",\"yestext\":\"Oui\",\"notext\":\"Non\",\"learnmoreURL\":\"https://example.org/fr\"}")))
 		{
 			EngineHost.WebRedirect = server.BaseUrl;
-			Build(new GameObject("Dialog"));
-			RunUntilAnswered(() => GDPRDialogController.learnMoreURL == "https://example.org/fr");
+			RegisterPrefab();
+			GDPRDialogController.CreateInstance(true);
+			RunUntilAnswered(() => GDPRDialogController.isVisible);
 			Assert.EndsWith("/exec?lang=French", server.Requests[0]);
 		}
-		Assert.Equal(new[] { "Titre", "Un", "Deux", "Oui", "Non" }, new[] { GDPRDialogController.titleText, GDPRDialogController.text1, GDPRDialogController.text2, GDPRDialogController.yesText, GDPRDialogController.noText });
+		GDPRDialogController c = GDPRDialogController.instance;
+		Assert.Equal(new[] { "Titre", "Un", "Oui", "Non", "Deux" }, new[] { TextOf(c.gdprDialog1, "Title"), TextOf(c.gdprDialog1, "Text1"), TextOf(c.gdprDialog1, "YesButton/Text"), TextOf(c.gdprDialog1, "NoButton/Text"), TextOf(c.gdprDialog2, "Text2") });
+		Assert.Equal("https://example.org/fr", GDPRDialogController.learnMoreURL);
 	}
 
 	[Fact]
@@ -325,9 +322,8 @@ public class GdprTests
 		NoChoice();
 		RegisterPrefab();
 		GameObject first = FirstScreenScene(out GameObject gamePlay);
-		EngineHost.RunFrames(5);
+		Assert.True(EngineHost.RunUntil(() => GDPRDialogController.isVisible, 100));
 		GDPRDialogController c = GDPRDialogController.instance;
-		Assert.True(GDPRDialogController.isVisible);
 		Assert.True(first.GetComponent<FirstScreenController>().awaitingGDPRChoice);
 		c.OnGDPRYes();
 		EngineHost.RunFrames(5);
@@ -383,21 +379,13 @@ public class GdprTests
 		return s;
 	}
 
-	static void Tracking(ATTrackingStatusBinding.AuthorizationTrackingStatus status)
-	{
-		ATTrackingStatusBinding.Status = status;
-		ATTrackingStatusBinding.RequestAnswer = ATTrackingStatusBinding.AuthorizationTrackingStatus.AUTHORIZED;
-		ATTrackingStatusBinding.AnswerAtOnce = false;
-		ATTrackingStatusBinding.Requests = 0;
-	}
-
 	[Theory]
 	[InlineData(ATTrackingStatusBinding.AuthorizationTrackingStatus.NOT_DETERMINED, 1)]
 	[InlineData(ATTrackingStatusBinding.AuthorizationTrackingStatus.DENIED, 0)]
 	public void ManagerSpawnsTheScreenOnlyWhileUndetermined(ATTrackingStatusBinding.AuthorizationTrackingStatus status, int screens)
 	{
 		EngineHost.Reset();
-		Tracking(status);
+		ATTrackingStatusBinding.Status = status;
 		GameObject prefab = new GameObject("ATTScreen");
 		EngineHost.RegisterResource("ATTScreen", prefab);
 		AppTrackingTransparencyScreen screenPrefab = TrackingScreen(prefab);
@@ -410,7 +398,6 @@ public class GdprTests
 	public void TrackingScreenAsksOnIPhoneThenRaisesAndDestroysItself()
 	{
 		EngineHost.Reset();
-		Tracking(ATTrackingStatusBinding.AuthorizationTrackingStatus.NOT_DETERMINED);
 		EngineHost.Platform = RuntimePlatform.IPhonePlayer;
 		GameObject go = new GameObject("ATT");
 		go.SetActive(false);
@@ -437,7 +424,7 @@ public class GdprTests
 	public void OnceDecidedOnlyAndroidAsksAgain(RuntimePlatform platform, int requests)
 	{
 		EngineHost.Reset();
-		Tracking(ATTrackingStatusBinding.AuthorizationTrackingStatus.DENIED);
+		ATTrackingStatusBinding.Status = ATTrackingStatusBinding.AuthorizationTrackingStatus.DENIED;
 		EngineHost.Platform = platform;
 		GameObject go = new GameObject("ATT");
 		go.SetActive(false);

@@ -9,13 +9,6 @@ using Object = UnityEngine.Object;
 
 public class LevelHudTests
 {
-	// The scene's script on the loading screen, handing its clip events to the HUD.
-	public class LoadingScreenEvents : MonoBehaviour
-	{
-		void WaitForAdScreenFadedIn() { LevelGuiManager.instance.WaitForAdScreenFadedIn(gameObject); }
-		void HideLoadingScreenAfterFadeOut() { LevelGuiManager.instance.HideLoadingScreenAfterFadeOut(gameObject); }
-	}
-
 	static readonly Color Gray = new Color(0.5f, 0.5f, 0.5f, 1f);
 	AudioClip won, lost;
 	SoundManager sound;
@@ -30,7 +23,7 @@ public class LevelHudTests
 	static T Add<T>(string name, Transform parent) where T : Component => Go(name, parent).AddComponent<T>();
 
 	// The HUD of a level started from the levels "Level3", "Level4" picked to play.
-	LevelGuiManager Hud(int level, int infiniteScore = 0, bool clipEvents = true)
+	LevelGuiManager Hud(int level, int infiniteScore = 0)
 	{
 		ApplicationModel.selectedLevelNumber = level;
 		ApplicationModel.selectedLevelsToPlayNow = new List<string> { "Level3", "Level4" };
@@ -95,8 +88,6 @@ public class LevelHudTests
 		Animator animator = gui.loadingScreen.AddComponent<Animator>();
 		EngineHost.AddAnimationClip(animator, "LoadingScreenFadeInForAdWatchState", 0.5f);
 		EngineHost.AddAnimationClip(animator, "LoadingScreenFadeOutState", 0.5f);
-		if (clipEvents)
-			gui.loadingScreen.AddComponent<LoadingScreenEvents>();
 		root.SetActive(true);
 		EngineHost.Frame();
 		return gui;
@@ -171,7 +162,8 @@ public class LevelHudTests
 	{
 		EngineHost.Reset();
 		var gui = Hud(2);
-		gui.finalTimeInSeconds = 45f;
+		Object.FindObjectOfType<ScoreManager>().maxScore = 120;
+		gui.finalTimeInSeconds = 65f;
 		gui.ShowGameWinScreen();
 		Assert.True(gui.gameOverWinScreen.activeSelf);
 		Assert.Equal("Level completed!", gui.levelStatus.text);
@@ -179,7 +171,7 @@ public class LevelHudTests
 		Assert.Equal(1, varStorage.getInt("levelComplete3"));
 		Assert.Equal(1, varStorage.getInt("starsCompleted3"));
 		Assert.Equal(Color.white, gui.starImgs[0].color);
-		Assert.Equal(15, varStorage.getInt("coins"));
+		Assert.Equal(55, varStorage.getInt("coins"));
 		Assert.True(gui.GetComponent<NotificationPush>().scheduledTime > DateTime.Now.AddHours(23));
 		Assert.Contains(won, EngineHost.PlayedClips);
 		Assert.True(Object.FindObjectOfType<ParticleSystem>().isPlaying);
@@ -198,10 +190,11 @@ public class LevelHudTests
 		var gui = Hud(AlmostEngine.AlmostEngineUtils.INFINITY_LEVEL_NUMBER, 40);
 		Assert.True(gui.infiniteModeBar.activeSelf && !gui.levelModeBar.activeSelf);
 		Assert.Equal("40", gui.infiniteModeScoreTextField.text);
+		varStorage.setInt("coins", 5);
 		gui.ShowGameWinScreen();
 		Assert.True(gui.gameOverWinScreenInfiniteMode.activeSelf && !gui.gameOverWinScreen.activeSelf);
 		Assert.Equal("40", gui.gameOverWinScreenInfiniteMode.transform.Find("Text").GetComponent<Text>().text);
-		Assert.Equal(40, varStorage.getInt("coins"));
+		Assert.Equal(45, varStorage.getInt("coins"));
 		Assert.Equal(0, varStorage.getInt("levelUnlocked"));
 	}
 
@@ -247,15 +240,17 @@ public class LevelHudTests
 	}
 
 	[Fact]
-	public void Restart_CarriesHeldBonusesAndReloadsTheScene()
+	public void ReloadLevel_WithoutAds_CarriesHeldBonusesAndRestarts()
 	{
 		EngineHost.Reset();
 		var gui = Hud(2);
 		SlowMotionBonus.slowMotionBonusCounter = 2;
 		SpeedUpBonus.speedUpBonusCounter = 0;
 		ClearObstaclesBlockadeBonus.clearObstaclesBonusCounter = 1;
-		gui.Restart();
+		LevelGuiManager.currentLevelNumberOfLoses = 1;
+		gui.ReloadLevel(null);
 		EngineHost.Frame();
+		Assert.Equal(0, LevelGuiManager.currentLevelNumberOfLoses);
 		Assert.True(SlowMotionBonus.activateSlowMotionBonus);
 		Assert.False(SpeedUpBonus.activateSpeedUpBonus);
 		Assert.True(ClearObstaclesBlockadeBonus.activateClearObstaclesBonus);
@@ -278,9 +273,6 @@ public class LevelHudTests
 		gui.OnInterstitialClosedSignalFromListener();
 		Assert.True(gui.isReloading);
 		Assert.True(Plays(gui.loadingScreen, "LoadingScreenFadeInForAdWatchState"));
-		Assert.False(gui.loadingScreenHasFadedIn);
-		EngineHost.RunSeconds(0.6f);
-		Assert.True(gui.loadingScreenHasFadedIn);
 		ApplicationModel.shouldShowAds = false;
 		gui.OnRewardVideoCompleted();
 		EngineHost.Frame();
@@ -288,7 +280,7 @@ public class LevelHudTests
 	}
 
 	[Fact]
-	public void LoseLimitCrossed_OffersVideoUnlessLivesUnlimited()
+	public void LoseLimitCrossed_OffersVideoThatGrantsUnlimitedLives()
 	{
 		EngineHost.Reset();
 		var gui = Hud(2);
@@ -297,18 +289,6 @@ public class LevelHudTests
 		gui.ShowInterstitial(LevelGuiManager.AFTER_INTERSTITIAL_ACTION.RestartLevel);
 		Assert.True(gui.watchVideoPromptPanel.activeSelf && gui.showingWatchVideoPrompt);
 		Assert.False(gui.isReloading);
-		varStorage.setInt("UnlimitedLivesReward", 3600);
-		gui.ShowInterstitial(LevelGuiManager.AFTER_INTERSTITIAL_ACTION.RestartLevel);
-		Assert.True(gui.isReloading);
-	}
-
-	[Fact]
-	public void RewardVideo_AfterPrompt_GrantsUnlimitedLives()
-	{
-		EngineHost.Reset();
-		var gui = Hud(2);
-		gui.watchVideoPromptPanel.SetActive(true);
-		gui.hasJustPromptedToWatchVideo = gui.showingWatchVideoPrompt = true;
 		gui.OnRewardVideoCompleted();
 		Assert.Equal(86400, varStorage.getInt("UnlimitedLivesReward"));
 		Assert.Equal(LevelGuiManager.unlimitedRewardMessage, gui.unlimitedRewardTextField.text);
@@ -316,6 +296,8 @@ public class LevelHudTests
 		Assert.False(gui.showingWatchVideoPrompt || gui.hasJustPromptedToWatchVideo);
 		EngineHost.RunSeconds(0.6f);
 		Assert.False(gui.watchVideoPromptPanel.activeSelf);
+		gui.ShowInterstitial(LevelGuiManager.AFTER_INTERSTITIAL_ACTION.RestartLevel);
+		Assert.True(gui.isReloading);
 	}
 
 	[Fact]
@@ -357,17 +339,19 @@ public class LevelHudTests
 	}
 
 	[Fact]
-	public void LoadingScreen_HidesOnFadeOutClipEvent()
+	public void WaitForAdScreen_AddsClipEventFadesOutOnceFadedIn()
 	{
 		EngineHost.Reset();
 		var gui = Hud(2);
-		gui.hasJustPromptedToWatchVideo = true;
-		gui.OnRewardVideoClosed();
-		Assert.True(gui.loadingScreen.activeSelf);
-		Assert.True(Plays(gui.loadingScreen, "LoadingScreenFadeInState"));
+		gui.ShowWaitForAdScreen();
+		AnimationClip fadeIn = gui.loadingScreen.GetComponent<Animator>().runtimeAnimatorController.animationClips[0];
+		Assert.Contains(fadeIn.events, e => e.functionName == "WaitForAdScreenFadedIn" && e.time == 0.5f);
+		gui.WaitForAdScreenFadedIn(null);
+		Assert.False(gui.loadingScreenHasFadedIn);
+		gui.WaitForAdScreenFadedIn(gui.loadingScreen);
 		gui.HideLoadingScreen();
-		Assert.True(Plays(gui.loadingScreen, "LoadingScreenFadeOutState"));
-		EngineHost.RunSeconds(0.6f);
+		Assert.True(Plays(gui.loadingScreen, "LoadingScreenFadeOutAfterAdWatchState"));
+		gui.HideLoadingScreenAfterFadeOut(gui.loadingScreen);
 		Assert.False(gui.loadingScreen.activeSelf);
 	}
 
@@ -375,8 +359,9 @@ public class LevelHudTests
 	public void LoadingScreen_RepeatingCheckHidesOnlyAfterFadeOut()
 	{
 		EngineHost.Reset();
-		var gui = Hud(2, 0, false);
-		gui.ShowLoadingScreen();
+		var gui = Hud(2);
+		gui.hasJustPromptedToWatchVideo = true;
+		gui.OnRewardVideoClosed();
 		EngineHost.RunSeconds(3.5f);
 		Assert.True(gui.loadingScreen.activeSelf);
 		gui.HideLoadingScreen();

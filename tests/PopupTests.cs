@@ -32,8 +32,10 @@ public class PopupTests
 		EngineHost.Reset();
 		FPPopupManager m = Manager(out AudioController audio);
 		FPPopup a = Popup<FPPopup>("a"), b = Popup<FPPopup>("b"), c = Popup<FPPopup>("c");
+		a.sound = Clip("pop", 0.2f);
 		Assert.True(m.AddPopup(a, null, null));
 		Assert.True(a.gameObject.activeSelf);
+		Assert.Contains(a.sound, EngineHost.PlayedClips);
 		Assert.Equal("open", audio.voices[0].audioSource.clip.name);
 		m.AddPopup(b, null, null);
 		m.AddPopup(c, null, null);
@@ -43,8 +45,9 @@ public class PopupTests
 		Assert.True(c.gameObject.activeSelf);
 		c.Stop();
 		Assert.True(b.gameObject.activeSelf);
+		PopupSet last = m.currentPopupSet;
 		b.Stop();
-		Assert.True(m.currentPopupSet.isFinished);
+		Assert.True(last.isFinished && m.currentPopupSet == null);
 		EngineHost.Frame();
 		Assert.True(a == null && b == null && c == null);
 	}
@@ -87,13 +90,14 @@ public class PopupTests
 		p.textField = new GameObject("Text").AddComponent<Text>();
 		p.durationIsSeconds = 1f;
 		m.AddPopup(p, false, "Well done");
-		Assert.False(m.currentPopupSet.autoDelete);
+		PopupSet set = m.currentPopupSet;
+		Assert.False(set.autoDelete);
 		Assert.Equal("Well done", p.textField.text);
 		EngineHost.RunSeconds(0.9f);
 		Assert.True(p.gameObject.activeSelf);
 		EngineHost.RunSeconds(0.2f);
 		Assert.False(p.gameObject.activeSelf);
-		Assert.True(p.isCompleted && m.currentPopupSet.isFinished);
+		Assert.True(p.isCompleted && set.isFinished);
 		EngineHost.Frame();
 		Assert.True(p != null);
 	}

@@ -17,14 +17,14 @@ public class ScreenTests
 		return Go(name, parent).AddComponent<GenericButton>();
 	}
 
-	// A press and release of the button, handed to the handler above it.
+	// A press and release of the button.
 	internal static void Click(GenericButton button)
 	{
 		button.SendMessage("OnMouseDown");
 		button.SendMessage("OnMouseUp");
 	}
 
-	// An inactive game screen with its unpause button and paused text, both hidden.
+	// An inactive game screen; its unpause button and paused text hidden.
 	static GameScreenController GameScreen(out GameObject go)
 	{
 		go = Go("GameScreen");
@@ -38,11 +38,9 @@ public class ScreenTests
 		return screen;
 	}
 
-	static ViewManager Views(out GameObject menu, out GameObject won)
+	static void Views(out GameObject menu, out GameObject won)
 	{
-		var go = Go("Views");
-		go.SetActive(false);
-		var views = go.AddComponent<ViewManager>();
+		var views = Go("Views").AddComponent<ViewManager>();
 		menu = Go("Menu");
 		menu.AddComponent<ScreenController>();
 		menu.SetActive(false);
@@ -51,8 +49,6 @@ public class ScreenTests
 		won.SetActive(false);
 		views.mainMenuScreenControllerGO = menu;
 		views.gameWonScreenControllerGO = won;
-		go.SetActive(true);
-		return views;
 	}
 
 	[Fact]
@@ -140,9 +136,13 @@ public class ScreenTests
 		var tutorial = GameObject.Find("TutorialDialogController").GetComponent<TutorialDialogsController>();
 		Assert.Equal("Brakes", tutorial.sectionName);
 		Assert.Equal(0f, Time.timeScale);
+		screen.unpauseButton.gameObject.SetActive(false);
 		go.SendMessage("GameUnpause");
 		Assert.Equal(0f, Time.timeScale);
 		Assert.True(screen.unpauseButton.gameObject.activeSelf);
+		Time.timeScale = 1;
+		go.SendMessage("GamePause");
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]
@@ -176,7 +176,7 @@ public class ScreenTests
 	}
 
 	[Fact]
-	public void HideKeypadButtons_GivesOneHuePerAlphanumericLabel_KeptAcrossCalls()
+	public void HideKeypadButtons_OneHuePerAlphanumericLabel_KeptAcrossCalls()
 	{
 		EngineHost.Reset();
 		DataStore.keypadColorsDictionary = null;

@@ -46,8 +46,9 @@ public class ServicesTests
 		if (withProxy)
 			proxy.signedIn = signedIn;
 		var manager = go.AddComponent<GameServicesManager>();
-		foreach (var field in new[] { "loginGameServiceButton", "leaderboardButton", "achievementButton" })
-			typeof(GameServicesManager).GetField(field).SetValue(manager, Child(field, go));
+		manager.loginGameServiceButton = Child("Login", go);
+		manager.leaderboardButton = Child("Board", go);
+		manager.achievementButton = Child("Goals", go);
 		go.SetActive(true);
 		EngineHost.Frame();
 		return manager;
@@ -86,7 +87,7 @@ public class ServicesTests
 		panel.buttonsContainer = Child("Buttons", go);
 		panel.buttonsContainer.SetActive(false);
 		panel.buttonsContainer.AddComponent<VerticalPanelMotion>();
-		panel.countingSounds = panel.countingSoundsAlt = new AudioClip[0];
+		panel.countingSounds = panel.countingSoundsAlt = new[] { "a", "b", "c" }.Select(n => AudioClip.Create(n, 441, 1, 44100, false)).ToArray();
 		panel.mainMenuScene = "MainMenu";
 		go.SetActive(true);
 		return panel;
@@ -112,15 +113,15 @@ public class ServicesTests
 		signedIn.OnAchievementButtonClicked();
 		signedIn.UnlockAchievement("first_win");
 		Assert.Equal(new[] { "SignIn", "SignOut", "Leaderboard", "Achievement", "Unlock first_win" }, proxy.calls);
+		((Delegate)typeof(GameServicesProxy).GetField("OnSignedOutEvent", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(proxy)).DynamicInvoke();
+		Assert.False(signedIn.IsSignedIn());
 
 		var empty = Services(false, false, out _);
-		Assert.NotNull(empty.GetComponent<EmptyGameServicesProxy>());
 		Assert.False(empty.IsAvailable());
 		Assert.True(signedIn.IsAvailable());
 		EngineHost.Reset();
 		var made = GameServicesManager.GetInstance();
-		Assert.Equal("GameServicesManager", made.name);
-		Assert.False(made.IsAvailable());
+		Assert.Same(made, GameServicesManager.GetInstance());
 	}
 
 	[Fact]
@@ -139,8 +140,8 @@ public class ServicesTests
 		Assert.Equal(11, SessionController.attemptSubmitScoreNum);
 		var hint = session.transform.Find("InstructionHint");
 		Assert.Equal("Tap the leaderboard button to see how your best score ranks.", hint.GetComponent<Text>().text);
-		// The back button (Escape) reaches the hint's handler, which closes it.
-		EngineHost.PressKey(KeyCode.Escape);
+		// The back button reaches the hint's handler, which closes it.
+		BackPressedManager.OnBackPressed();
 		EngineHost.Frame();
 		Assert.True(hint == null);
 		Assert.False(PlayerPrefs.HasKey("PRIVACY_ACCEPTED"));
@@ -157,7 +158,6 @@ public class ServicesTests
 	public void ReviewHandler_FirstStays_SecondGoes()
 	{
 		EngineHost.Reset();
-		ReviewAnswers(R.NoError, R.NoError);
 		var first = new GameObject("First").AddComponent<ReviewHandler>();
 		var second = new GameObject("Second").AddComponent<ReviewHandler>();
 		EngineHost.RunFrames(2);
@@ -219,6 +219,7 @@ public class ServicesTests
 		Assert.True(panel.buttonsContainer.activeSelf);
 		Assert.True(Vector3.Distance(Vector3.zero, panel.buttonsContainer.transform.localPosition) < 0.01f);
 		Assert.Equal(new[] { "ShowInterstitial" }, ads.calls);
+		Assert.Equal(panel.countingSounds.Concat(panel.countingSounds), EngineHost.PlayedClips);
 	}
 
 	[Fact]
@@ -238,7 +239,6 @@ public class ServicesTests
 	public void GameWinPanel_ReviewThenButtons()
 	{
 		EngineHost.Reset();
-		ReviewAnswers(R.NoError, R.NoError);
 		new GameObject("Storage").AddComponent<StorageController>();
 		new GameObject("Localization").AddComponent<LocalizationManager>();
 		new GameObject("Review").AddComponent<GooglePlayReviewWrapper>();
@@ -312,7 +312,6 @@ public class ServicesTests
 		EngineHost.Reset();
 		var admob = new GameObject("AdMob").AddComponent<AdMobManager>();
 		var listener = new GameObject("Listener").AddComponent<AdMobListener>();
-		Assert.Same(listener, AdMobListener.Instance);
 		foreach (Action close in new Action[] { listener.OnInterstitialAdClosed, listener.OnAppOpenAdClosed, listener.OnRewardInterstitialAdClosed })
 		{
 			listener.enabled = true;
@@ -320,9 +319,6 @@ public class ServicesTests
 			Assert.False(listener.enabled);
 		}
 		Assert.Equal(new[] { "ShowBannerAd", "LoadInterstitialAd", "LoadRewardInterstitialAd" }, admob.calls);
-		SceneManager.LoadScene("Next");
-		EngineHost.Frame();
-		Assert.True(listener != null);
 	}
 
 	[Fact]

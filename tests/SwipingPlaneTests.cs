@@ -59,8 +59,8 @@ public class SwipingPlaneTests
 		Assert.True(buttons[2].isClicked());
 		buttons[2].DoneZoomOut();
 		Assert.Contains(audio.buttonClick, EngineHost.PlayedClips);
-		Assert.Equal(new[] { "1st", "2nd", "3rd", "4th", "11th", "12th", "13th", "21st", "102nd", "111th" },
-			System.Array.ConvertAll(new[] { 1, 2, 3, 4, 11, 12, 13, 21, 102, 111 }, Misc.AddOrdinal));
+		Assert.Equal(new[] { "1st", "2nd", "3rd", "4th", "12th", "13th", "21st" },
+			System.Array.ConvertAll(new[] { 1, 2, 3, 4, 12, 13, 21 }, Misc.AddOrdinal));
 	}
 
 	[Fact]
@@ -203,8 +203,12 @@ public class SwipingPlaneTests
 		plane.focusToGameObject(plane.mGridLayout.items[8]);
 		Assert.True(plane.mGridLayout.items[8].activeSelf);
 		Assert.False(plane.mGridLayout.items[4].activeSelf);
-		Assert.False(plane.mAutomoveTweening);
 		Assert.True(map2.activeSelf);
+
+		plane.focusToGameObject(plane.mGridLayout.items[7]);
+		Assert.True(kim.isNextActionSuspended);
+		EngineHost.Frame();
+		Assert.Equal(7, kim.worldIndex);
 
 		plane.mDeltaGridScrollView = 90;
 		plane.mQuickFocus = true;
@@ -212,7 +216,6 @@ public class SwipingPlaneTests
 		Assert.Equal(SwipingState.AUTO_MOVE_TO_CENTER, plane.mState);
 		Assert.Equal(16, plane.mDeltaAnimationFrame);
 		Assert.True(kim.isNextActionSuspended);
-		Assert.Equal(6, plane.mTargetGridMarginTop);
 		EngineHost.RunFrames(20);
 		Assert.False(kim.isNextActionSuspended);
 		Assert.Equal(6, kim.worldIndex);

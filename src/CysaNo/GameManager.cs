@@ -2,9 +2,6 @@ using UnityEngine;
 
 namespace CysaNo
 {
-	/// <summary>
-	/// The CysaNo game's manager.
-	/// </summary>
 	public class GameManager : MonoBehaviour
 	{
 	}

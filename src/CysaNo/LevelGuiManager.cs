@@ -641,7 +641,7 @@ namespace CysaNo {
 
             HideWaitForAdScreen();
             watchVideoPromptPanel.SetActive(true);
-            showingWatchVideoPrompt = true;
+            showingWatchVideoPrompt = hasJustPromptedToWatchVideo = true;
             return true;
         }
 

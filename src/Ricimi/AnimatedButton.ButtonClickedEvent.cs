@@ -2,13 +2,13 @@ using UnityEngine.Events;
 
 namespace Ricimi
 {
-	public partial class AnimatedButton
-	{
-		/// <summary>
-		/// The event a click on the button raises.
-		/// </summary>
-		public class ButtonClickedEvent : UnityEvent
-		{
-		}
-	}
+    public partial class AnimatedButton
+    {
+        /// <summary>
+        /// The event a click on the button raises.
+        /// </summary>
+        public class ButtonClickedEvent : UnityEvent
+        {
+        }
+    }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the game's ad service: records each request; an interstitial is not ready and a rewarded video is not watched unless a test sets so.
+// Stand-in for the game's ad service: records each request; no interstitial is shown, and a rewarded video is not watched unless a test sets so.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -8,10 +8,6 @@ public class AdManager : MonoBehaviour
 	public static AdManager Instance;
 
 	public bool isCrossPromotionAdShowing;
-
-	public bool isInterstitialReady;
-
-	public int interstitialsShown;
 
 	public bool videoWatched;
 
@@ -30,8 +26,6 @@ public class AdManager : MonoBehaviour
 	public void ShowInterstitial()
 	{
 		calls.Add("ShowInterstitial");
-		if (isInterstitialReady)
-			interstitialsShown++;
 	}
 
 	public void HandlerSimpleUnityVideoAds(AdsRewardType rewardType, Action<bool> onFinished)

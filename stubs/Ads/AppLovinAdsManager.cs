@@ -1,6 +1,4 @@
-// Stand-in for the AppLovin interstitial controller: records each request; an interstitial is not ready unless a test sets isReady.
-using System.Collections.Generic;
-
+// Stand-in for the AppLovin interstitial controller: an interstitial is not ready unless a test sets isReady.
 public class AppLovinAdsManager
 {
 	public bool isReady;
@@ -9,17 +7,13 @@ public class AppLovinAdsManager
 
 	public int interstitialsShown;
 
-	public readonly List<string> calls = new List<string>();
-
 	public bool IsReady()
 	{
-		calls.Add("IsReady");
 		return isReady;
 	}
 
 	public void ShowInterstitialsIfProductInstalled()
 	{
-		calls.Add("ShowInterstitialsIfProductInstalled");
 		if (isReady)
 			interstitialsShown++;
 	}

@@ -1,16 +1,14 @@
-// Stand-in for the rewarded-video service: a video is not watched unless a test sets willBeWatched.
+// Stand-in for the rewarded-video service: records the reward asked for; the video is not watched.
 using System;
 using System.Collections.Generic;
 
 public static class WatchVideoManager
 {
-	public static bool willBeWatched;
 	public static readonly List<RewardType> requestedRewards = new List<RewardType>();
 
 	public static void Watch(RewardType rewardType, Action<bool> onDone)
 	{
 		requestedRewards.Add(rewardType);
-		if (onDone != null)
-			onDone(willBeWatched);
+		onDone(false);
 	}
 }

@@ -8,8 +8,6 @@ public class iAPManager : MonoBehaviour
 
 	public readonly List<string> purchasedCategories = new List<string>();
 
-	public readonly List<string> calls = new List<string>();
-
 	private void Awake()
 	{
 		Instance = this;
@@ -17,7 +15,6 @@ public class iAPManager : MonoBehaviour
 
 	public bool IsCategoryPurchased(string categoryName)
 	{
-		calls.Add("IsCategoryPurchased " + categoryName);
 		return purchasedCategories.Contains(categoryName);
 	}
 }

@@ -1,6 +1,5 @@
 // Stand-in for DOTween's Tweener: one value of one target tweened from its value at start-up to an end value (ease OutQuad, DOTween's default).
 using System;
-using UnityEngine;
 
 namespace DG.Tweening
 {

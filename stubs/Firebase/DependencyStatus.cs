@@ -3,13 +3,6 @@ namespace Firebase
 {
 	public enum DependencyStatus
 	{
-		Available,
-		UnavailableDisabled,
-		UnavailableInvalid,
-		UnavilableMissing,
-		UnavailablePermission,
-		UnavailableUpdating,
-		UnavailableUpdaterequired,
-		UnavailableOther
+		Available
 	}
 }

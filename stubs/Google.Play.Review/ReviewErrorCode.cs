@@ -4,7 +4,6 @@ namespace Google.Play.Review
 	public enum ReviewErrorCode
 	{
 		NoError,
-		PlayStoreNotFound,
 		ErrorRequestingFlow,
 		ErrorLaunchingFlow
 	}

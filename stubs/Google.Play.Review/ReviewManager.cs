@@ -9,6 +9,15 @@ namespace Google.Play.Review
 		public static ReviewErrorCode LaunchFlowError = ReviewErrorCode.NoError;
 		public static int LaunchedFlows;
 
+		static ReviewManager()
+		{
+			UnityEngine.EngineHost.s_OnReset += () =>
+			{
+				RequestFlowError = LaunchFlowError = ReviewErrorCode.NoError;
+				LaunchedFlows = 0;
+			};
+		}
+
 		public PlayAsyncOperation<PlayReviewInfo, ReviewErrorCode> RequestReviewFlow()
 		{
 			PlayReviewInfo info = RequestFlowError == ReviewErrorCode.NoError ? new PlayReviewInfo() : null;

@@ -1,4 +1,4 @@
-// Stand-in for Unity's iOS-support ATTrackingStatusBinding: the tracking status and the system prompt answer as a test sets them.
+// Stand-in for Unity's iOS-support ATTrackingStatusBinding: the tracking status and the system prompt's answer (a frame later) as a test sets them.
 using System;
 using UnityEngine;
 
@@ -9,16 +9,23 @@ namespace Unity.Advertisement.IosSupport
 		public enum AuthorizationTrackingStatus
 		{
 			NOT_DETERMINED,
-			RESTRICTED,
-			DENIED,
-			AUTHORIZED
+			DENIED = 2
 		}
 
-		// The current status, the status the prompt answers with, and whether it answers at once or a frame later.
+		// The current status, the status the prompt answers with, and how many prompts were opened.
 		public static AuthorizationTrackingStatus Status = AuthorizationTrackingStatus.NOT_DETERMINED;
 		public static AuthorizationTrackingStatus RequestAnswer = AuthorizationTrackingStatus.DENIED;
-		public static bool AnswerAtOnce;
 		public static int Requests;
+
+		static ATTrackingStatusBinding()
+		{
+			EngineHost.s_OnReset += () =>
+			{
+				Status = AuthorizationTrackingStatus.NOT_DETERMINED;
+				RequestAnswer = AuthorizationTrackingStatus.DENIED;
+				Requests = 0;
+			};
+		}
 
 		public static AuthorizationTrackingStatus GetAuthorizationTrackingStatus()
 		{
@@ -28,25 +35,12 @@ namespace Unity.Advertisement.IosSupport
 		public static void RequestAuthorizationTracking(Action<int> callback)
 		{
 			Requests++;
-			AuthorizationTrackingStatus answer = RequestAnswer;
-			if (AnswerAtOnce)
-			{
-				Answer(callback, answer);
-				return;
-			}
 			GameObject go = new GameObject("[ATTrackingPrompt]");
 			UnityEngine.Object.DontDestroyOnLoad(go);
 			Prompt prompt = go.AddComponent<Prompt>();
 			prompt.callback = callback;
-			prompt.answer = answer;
+			prompt.answer = RequestAnswer;
 			prompt.frame = Time.frameCount;
-		}
-
-		private static void Answer(Action<int> callback, AuthorizationTrackingStatus answer)
-		{
-			Status = answer;
-			if (callback != null)
-				callback((int)answer);
 		}
 
 		// The open system prompt: it answers in the frame after the request.
@@ -63,7 +57,8 @@ namespace Unity.Advertisement.IosSupport
 				Action<int> c = callback;
 				callback = null;
 				Destroy(gameObject);
-				Answer(c, answer);
+				Status = answer;
+				c((int)answer);
 			}
 		}
 	}

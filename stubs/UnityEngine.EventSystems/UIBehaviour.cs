@@ -1,16 +1,8 @@
-// Stands in for UnityEngine.EventSystems.UIBehaviour: the base of the UI components, with Unity's overridable messages.
+// Stands in for UnityEngine.EventSystems.UIBehaviour: the base of the UI components, with Unity's overridable Start.
 namespace UnityEngine.EventSystems
 {
 	public abstract class UIBehaviour : MonoBehaviour
 	{
-		protected virtual void Awake() { }
-
-		protected virtual void OnEnable() { }
-
 		protected virtual void Start() { }
-
-		protected virtual void OnDisable() { }
-
-		protected virtual void OnDestroy() { }
 	}
 }

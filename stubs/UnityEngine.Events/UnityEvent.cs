@@ -12,19 +12,9 @@ namespace UnityEngine.Events
 			listeners.Add(call);
 		}
 
-		public void RemoveListener(UnityAction call)
-		{
-			listeners.Remove(call);
-		}
-
-		public void RemoveAllListeners()
-		{
-			listeners.Clear();
-		}
-
 		public void Invoke()
 		{
-			// A listener may add or remove listeners while the event runs.
+			// A listener may add listeners while the event runs.
 			foreach (UnityAction call in listeners.ToArray())
 				call();
 		}

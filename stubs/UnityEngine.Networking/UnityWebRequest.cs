@@ -1,6 +1,5 @@
 // Stands in for UnityEngine.Networking.UnityWebRequest: real HTTP through System.Net.Http; a request to a host other than this machine goes to EngineHost.WebRedirect (same path and query), or fails as a network error when that is not set.
 using System;
-using System.Net;
 using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
@@ -14,8 +13,7 @@ namespace UnityEngine.Networking
 			InProgress,
 			Success,
 			ConnectionError,
-			ProtocolError,
-			DataProcessingError
+			ProtocolError
 		}
 
 		private static readonly HttpClient client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, UseProxy = false }) { Timeout = TimeSpan.FromSeconds(30) };

@@ -19,6 +19,7 @@ namespace UnityEngine.UI
 			get { return transform as RectTransform ?? GetComponent<RectTransform>(); }
 		}
 
+		// Nothing is drawn, so there is nothing to rebuild.
 		public virtual void SetAllDirty() { }
 	}
 }

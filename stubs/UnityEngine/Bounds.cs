@@ -17,10 +17,5 @@ namespace UnityEngine
 		public Vector3 size { get { return extents * 2f; } set { extents = value * 0.5f; } }
 		public Vector3 min { get { return center - extents; } }
 		public Vector3 max { get { return center + extents; } }
-
-		public override string ToString()
-		{
-			return "Center: " + center + ", Extents: " + extents;
-		}
 	}
 }

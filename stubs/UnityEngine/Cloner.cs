@@ -1,7 +1,4 @@
-// Part of the UnityEngine stand-in (internal): Object.Instantiate's copy. The copy of a GameObject holds a copy of its
-// hierarchy and components; script fields are copied as Unity serializes them (public or [SerializeField], of
-// serializable types), stand-in components copy all their state; references into the copied hierarchy point into the copy,
-// and so do listeners on methods of its objects, as Unity's persistent listeners do.
+// Part of the UnityEngine stand-in (internal): Object.Instantiate's copy of a GameObject's hierarchy and components.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -12,12 +9,15 @@ using System.Runtime.CompilerServices;
 
 namespace UnityEngine
 {
+	// Script fields are copied as Unity serializes them (public or [SerializeField], of serializable types), stand-in
+	// components copy all their state; references into the copied hierarchy point into the copy, and so do listeners on
+	// methods of its objects, as Unity's persistent listeners do.
 	internal static class Cloner
 	{
 		static readonly HashSet<Type> s_Core = new HashSet<Type> { typeof(Object), typeof(Component), typeof(Behaviour), typeof(MonoBehaviour), typeof(Transform) };
 		const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
-		internal static Object Instantiate(Object original, Transform parent, bool worldSpace, Vector3? position, Quaternion? rotation)
+		internal static Object Instantiate(Object original, Vector3? position, Quaternion? rotation)
 		{
 			if (original == null)
 				throw new ArgumentException("The Object you want to instantiate is null.");
@@ -37,21 +37,8 @@ namespace UnityEngine
 				CopyFields(p.Key, p.Value, map);
 			root.m_Name = source.m_Name + "(Clone)";
 			Transform t = root.m_Transform, from = source.m_Transform;
-			if (parent != null)
-			{
-				t.m_Parent = parent;
-				parent.m_Children.Add(t);
-			}
-			if (position.HasValue)
-			{
-				t.position = position.Value;
-				t.rotation = rotation.Value;
-			}
-			else if (parent == null || worldSpace)
-			{
-				t.position = from.position;
-				t.rotation = from.rotation;
-			}
+			t.position = position ?? from.position;
+			t.rotation = rotation ?? from.rotation;
 			EngineHost.Refresh(root);
 			return (Object)map[original];
 		}
@@ -63,7 +50,6 @@ namespace UnityEngine
 				go.m_Transform.ReplaceWith((Transform)go.AddComponentRaw(source.m_Transform.GetType()));
 			go.m_Active = source.m_Active;
 			go.tag = source.tag;
-			go.layer = source.layer;
 			map[source] = go;
 			map[source.m_Transform] = go.m_Transform;
 			go.m_Transform.CopyLocal(source.m_Transform);

@@ -8,7 +8,6 @@ namespace UnityEngine
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal MonoBehaviour m_Owner;
-		internal IEnumerator m_Routine;
 		internal string m_MethodName;
 		internal bool m_Done;
 		readonly Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
@@ -19,7 +18,6 @@ namespace UnityEngine
 		internal Coroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
 		{
 			m_Owner = owner;
-			m_Routine = routine;
 			m_MethodName = methodName;
 			m_Stack.Push(routine);
 		}

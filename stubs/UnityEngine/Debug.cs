@@ -11,11 +11,8 @@ namespace UnityEngine
 		}
 
 		public static void Log(object message) { EngineHost.Log(Text(message)); }
-		public static void Log(object message, Object context) { Log(message); }
 		public static void LogWarning(object message) { EngineHost.Log(Text(message)); }
-		public static void LogWarning(object message, Object context) { LogWarning(message); }
 		public static void LogError(object message) { EngineHost.Log(Text(message)); }
-		public static void LogError(object message, Object context) { LogError(message); }
 
 		public static void LogException(Exception exception)
 		{

@@ -1,8 +1,4 @@
-// Stand-in only (Unity has no such class): the host's part of the engine. It runs frames, feeds input, sets the
-// screen and platform, registers Resources, records logs, URLs and Quit, and clears everything between tests.
-// A prefab is made by registering a GameObject as a resource (RegisterResource) before or after adding its
-// components: from then on it is an asset, outside the scene (no messages, not found), and Instantiate copies it.
-// SceneManager.LoadScene, Destroy and the input presses take effect at frame boundaries, as in Unity.
+// Stand-in only (Unity has no such class): the host's part of the engine, which runs frames, feeds input, sets the screen and platform, registers Resources, records logs, URLs and Quit, and clears everything between tests.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -31,7 +27,6 @@ namespace UnityEngine
 		internal static int s_FrameCount;
 		internal static bool s_InEndOfFrame;
 		internal static string s_Scene = "";
-		internal static int s_SceneIndex;
 		internal static RuntimePlatform s_Platform = RuntimePlatform.WindowsEditor;
 		internal static event Action s_OnReset;
 		static readonly List<KeyValuePair<Object, double>> s_PendingDestroy = new List<KeyValuePair<Object, double>>();
@@ -43,12 +38,11 @@ namespace UnityEngine
 		sealed class SceneLoad
 		{
 			public string name;
-			public int index;
 			public AsyncOperation op;
 			public int frame;
 		}
 
-		public static float FrameStep = 1f / 60f;
+		internal const float FrameStep = 1f / 60f;
 		public static string WebRedirect { get; set; }
 		public static List<string> Logs { get { return s_Logs; } }
 		public static List<string> OpenedUrls { get { return s_Urls; } }
@@ -56,7 +50,6 @@ namespace UnityEngine
 		public static string ActiveScene { get { return s_Scene; } }
 		public static RuntimePlatform Platform { get { return s_Platform; } set { s_Platform = value; } }
 		public static SystemLanguage SystemLanguage { get; set; } = SystemLanguage.English;
-		public static string Identifier { get; set; } = "com.DefaultCompany.Game";
 		public static Vector3 MousePosition { set { Input.s_MousePosition = value; } }
 		public static Rect SafeArea { set { Screen.s_SafeArea = value; } }
 
@@ -77,7 +70,6 @@ namespace UnityEngine
 			s_PendingLoads.Clear();
 			s_Time = s_UnscaledTime = 0;
 			s_FrameCount = 0;
-			FrameStep = 1f / 60f;
 			Time.timeScale = 1f;
 			Time.s_DeltaTime = FrameStep;
 			Input.Clear();
@@ -86,11 +78,9 @@ namespace UnityEngine
 			SetScreen(1920, 1080, 160f);
 			s_Platform = RuntimePlatform.WindowsEditor;
 			SystemLanguage = SystemLanguage.English;
-			Identifier = "com.DefaultCompany.Game";
 			PlayerPrefs.DeleteAll();
 			Random.InitState(0);
 			s_Scene = "";
-			s_SceneIndex = 0;
 			WebRedirect = null;
 			QuitRequested = false;
 			s_OnReset?.Invoke();
@@ -127,13 +117,8 @@ namespace UnityEngine
 			{
 				if (load.op != null && load.frame > s_FrameCount)
 					continue;
-				if (load.op != null && !load.op.allowSceneActivation)
-				{
-					load.op.progress = 0.9f;
-					continue;
-				}
 				s_PendingLoads.Remove(load);
-				LoadNow(load.name, load.index);
+				LoadNow(load.name);
 				load.op?.Complete();
 			}
 			Input.EndFrame();
@@ -181,6 +166,8 @@ namespace UnityEngine
 			Screen.s_SafeArea = new Rect(0f, 0f, width, height);
 		}
 
+		// A GameObject registered (before or after its components are added) is a prefab: an asset outside the scene
+		// (no messages, not found), which Instantiate copies.
 		public static void RegisterResource(string path, Object obj)
 		{
 			s_Resources[path] = obj;
@@ -192,7 +179,7 @@ namespace UnityEngine
 		}
 
 		// Component stand-ins (Components/): a clip of the animator's controller (a state of that name plays it),
-		// a 3D collision to send as OnCollisionEnter, and every clip AudioSource started since Reset.
+		// a 3D collision (its contact's normal) to send as OnCollisionEnter, and every clip AudioSource started since Reset.
 		public static AnimationClip AddAnimationClip(Animator animator, string name, float length)
 		{
 			if (animator.runtimeAnimatorController == null)
@@ -202,9 +189,9 @@ namespace UnityEngine
 			return clip;
 		}
 
-		public static Collision MakeCollision(Vector3 point, Vector3 normal)
+		public static Collision MakeCollision(Vector3 normal)
 		{
-			return new Collision(new[] { new ContactPoint(point, normal) });
+			return new Collision(new[] { new ContactPoint(normal) });
 		}
 
 		public static List<AudioClip> PlayedClips { get { return AudioSource.s_Played; } }
@@ -263,7 +250,7 @@ namespace UnityEngine
 				StartCoroutine(mb, e, null);
 		}
 
-		// Calls the method of that name (no parameter, or one that takes value) whatever its access; a coroutine method is started.
+		// Calls the method of that name (no parameter, or one that takes value) whatever its access, and returns its result.
 		internal static object CallByName(MonoBehaviour target, string name, object value, out bool found)
 		{
 			MethodInfo none = null, one = null;
@@ -285,10 +272,11 @@ namespace UnityEngine
 			return Call(target, call, call.GetParameters().Length == 1 ? new[] { value } : null);
 		}
 
-		internal static bool CallByName(MonoBehaviour target, string name, object value, bool startCoroutine)
+		// The same for SendMessage and Invoke, which start a coroutine method; tells whether there was such a method.
+		internal static bool CallByName(MonoBehaviour target, string name, object value)
 		{
 			object r = CallByName(target, name, value, out bool found);
-			if (startCoroutine && r is IEnumerator e)
+			if (r is IEnumerator e)
 				target.StartCoroutine(e);
 			return found;
 		}
@@ -383,7 +371,7 @@ namespace UnityEngine
 					s_Invokes.Remove(inv);
 				else
 					inv.due += inv.rate;
-				if (!CallByName(inv.owner, inv.method, null, true))
+				if (!CallByName(inv.owner, inv.method, null))
 					Debug.LogError("Trying to Invoke method: " + inv.owner.GetType().Name + "." + inv.method + " couldn't be called.");
 			}
 		}
@@ -491,18 +479,18 @@ namespace UnityEngine
 				list.RemoveAt(i);
 		}
 
-		internal static void LoadScene(string name, int index, AsyncOperation op)
+		// SceneManager.LoadScene, like Destroy and the input presses, takes effect at a frame boundary, as in Unity.
+		internal static void LoadScene(string name, AsyncOperation op)
 		{
-			s_PendingLoads.Add(new SceneLoad { name = name, index = index, op = op, frame = s_FrameCount + 1 });
+			s_PendingLoads.Add(new SceneLoad { name = name, op = op, frame = s_FrameCount + 1 });
 		}
 
-		static void LoadNow(string name, int index)
+		static void LoadNow(string name)
 		{
 			foreach (GameObject go in new List<GameObject>(SceneObjects()))
 				if (go.m_Transform.m_Parent == null && !go.m_DontDestroy)
 					DestroyNow(go);
 			s_Scene = name;
-			s_SceneIndex = index;
 		}
 	}
 }

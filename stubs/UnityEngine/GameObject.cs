@@ -1,8 +1,6 @@
 // Stands in for UnityEngine.GameObject: components, activity, tags, Find and SendMessage.
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -46,8 +44,6 @@ namespace UnityEngine
 			get { return m_Tag; }
 			set { m_Tag = value; }
 		}
-
-		public int layer { get; set; }
 
 		public bool activeSelf
 		{
@@ -114,9 +110,8 @@ namespace UnityEngine
 			if (m_Destroyed)
 				return null;
 			foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
-				foreach (Type t in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-					if (t != null && GetComponent(t) == null)
-						AddComponent(t);
+				if (GetComponent(req.m_Type0) == null)
+					AddComponent(req.m_Type0);
 			if (typeof(Transform).IsAssignableFrom(componentType))
 			{
 				if (componentType.IsInstanceOfType(m_Transform))
@@ -226,18 +221,13 @@ namespace UnityEngine
 			SendMessage(methodName, value, SendMessageOptions.RequireReceiver);
 		}
 
-		public void SendMessage(string methodName, SendMessageOptions options)
-		{
-			SendMessage(methodName, null, options);
-		}
-
 		public void SendMessage(string methodName, object value, SendMessageOptions options)
 		{
 			bool received = false;
 			if (activeInHierarchy && !m_Destroyed)
 				foreach (Component c in m_Components.ToArray())
 					if (c is MonoBehaviour mb && !c.m_Destroyed)
-						received |= EngineHost.CallByName(mb, methodName, value, true);
+						received |= EngineHost.CallByName(mb, methodName, value);
 			if (!received && options == SendMessageOptions.RequireReceiver)
 				Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}

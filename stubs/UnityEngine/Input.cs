@@ -1,5 +1,4 @@
-// Stands in for UnityEngine.Input: keys, mouse buttons and named buttons pressed and released by EngineHost.
-// A press is "down" during the next frame only and held until released.
+// Stands in for UnityEngine.Input: keys, mouse buttons and named buttons pressed and released by EngineHost; a press is "down" during the next frame only and held until released.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -9,17 +8,6 @@ namespace UnityEngine
 		static readonly HashSet<string> s_Held = new HashSet<string>(), s_Down = new HashSet<string>(), s_Up = new HashSet<string>();
 		static readonly HashSet<string> s_PendingDown = new HashSet<string>(), s_PendingUp = new HashSet<string>();
 		internal static Vector3 s_MousePosition;
-
-		// Unity's default input manager: which keys drive the named buttons.
-		static readonly Dictionary<string, KeyCode[]> s_Axes = new Dictionary<string, KeyCode[]>
-		{
-			{ "Fire1", new[] { KeyCode.LeftControl, KeyCode.Mouse0 } },
-			{ "Fire2", new[] { KeyCode.LeftAlt, KeyCode.Mouse1 } },
-			{ "Fire3", new[] { KeyCode.LeftShift, KeyCode.Mouse2 } },
-			{ "Jump", new[] { KeyCode.Space } },
-			{ "Submit", new[] { KeyCode.Return } },
-			{ "Cancel", new[] { KeyCode.Escape } }
-		};
 
 		internal static void Press(KeyCode k) { PressButton("key:" + k); }
 		internal static void Release(KeyCode k) { ReleaseButton("key:" + k); }
@@ -59,26 +47,13 @@ namespace UnityEngine
 			s_MousePosition = Vector3.zero;
 		}
 
-		static bool Any(HashSet<string> set, string buttonName)
-		{
-			if (set.Contains(buttonName))
-				return true;
-			if (s_Axes.TryGetValue(buttonName, out KeyCode[] keys))
-				foreach (KeyCode k in keys)
-					if (set.Contains("key:" + k))
-						return true;
-			return false;
-		}
-
 		public static Vector3 mousePosition { get { return s_MousePosition; } }
 
 		public static bool GetKeyDown(KeyCode key) { return s_Down.Contains("key:" + key); }
 		public static bool GetKeyUp(KeyCode key) { return s_Up.Contains("key:" + key); }
 		public static bool GetKey(KeyCode key) { return s_Held.Contains("key:" + key) || GetKeyDown(key); }
-		public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
 		public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
 		public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
-		public static bool GetButtonDown(string buttonName) { return Any(s_Down, buttonName); }
-		public static bool GetButton(string buttonName) { return Any(s_Held, buttonName) || Any(s_Down, buttonName); }
+		public static bool GetButtonDown(string buttonName) { return s_Down.Contains(buttonName); }
 	}
 }

@@ -1,16 +1,7 @@
-// Stands in for UnityEngine.LayerMask.
-using System;
-
+// Stands in for UnityEngine.LayerMask (named only).
 namespace UnityEngine
 {
-	[Serializable]
 	public struct LayerMask
 	{
-		int m_Mask;
-
-		public int value { get { return m_Mask; } set { m_Mask = value; } }
-
-		public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
-		public static implicit operator LayerMask(int intVal) { return new LayerMask { m_Mask = intVal }; }
 	}
 }

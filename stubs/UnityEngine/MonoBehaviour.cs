@@ -10,11 +10,6 @@ namespace UnityEngine
 			return EngineHost.StartCoroutine(this, routine, null);
 		}
 
-		public Coroutine StartCoroutine(string methodName)
-		{
-			return StartCoroutine(methodName, null);
-		}
-
 		public Coroutine StartCoroutine(string methodName, object value)
 		{
 			IEnumerator routine = EngineHost.CallByName(this, methodName, value, out bool found) as IEnumerator;
@@ -32,24 +27,10 @@ namespace UnityEngine
 				routine.Stop();
 		}
 
-		public void StopCoroutine(IEnumerator routine)
-		{
-			foreach (Coroutine c in EngineHost.s_Coroutines.ToArray())
-				if (c.m_Owner == this && c.m_Routine == routine)
-					c.Stop();
-		}
-
 		public void StopCoroutine(string methodName)
 		{
 			foreach (Coroutine c in EngineHost.s_Coroutines.ToArray())
 				if (c.m_Owner == this && c.m_MethodName == methodName)
-					c.Stop();
-		}
-
-		public void StopAllCoroutines()
-		{
-			foreach (Coroutine c in EngineHost.s_Coroutines.ToArray())
-				if (c.m_Owner == this)
 					c.Stop();
 		}
 
@@ -61,11 +42,6 @@ namespace UnityEngine
 		public void InvokeRepeating(string methodName, float time, float repeatRate)
 		{
 			EngineHost.s_Invokes.Add(new EngineHost.Invocation { owner = this, method = methodName, due = EngineHost.s_Time + time, rate = repeatRate });
-		}
-
-		public void CancelInvoke()
-		{
-			EngineHost.s_Invokes.RemoveAll(i => i.owner == this);
 		}
 
 		public void CancelInvoke(string methodName)

@@ -98,37 +98,12 @@ namespace UnityEngine
 
 		public static T Instantiate<T>(T original) where T : Object
 		{
-			return (T)Cloner.Instantiate(original, null, false, null, null);
+			return (T)Cloner.Instantiate(original, null, null);
 		}
 
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
-			return (T)Cloner.Instantiate(original, null, true, position, rotation);
-		}
-
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
-		{
-			return (T)Cloner.Instantiate(original, parent, true, position, rotation);
-		}
-
-		public static T Instantiate<T>(T original, Transform parent) where T : Object
-		{
-			return (T)Cloner.Instantiate(original, parent, false, null, null);
-		}
-
-		public static T Instantiate<T>(T original, Transform parent, bool instantiateInWorldSpace) where T : Object
-		{
-			return (T)Cloner.Instantiate(original, parent, instantiateInWorldSpace, null, null);
-		}
-
-		public static Object Instantiate(Object original)
-		{
-			return Cloner.Instantiate(original, null, false, null, null);
-		}
-
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-		{
-			return Cloner.Instantiate(original, null, true, position, rotation);
+			return (T)Cloner.Instantiate(original, position, rotation);
 		}
 
 		public static T FindObjectOfType<T>() where T : Object

@@ -19,10 +19,5 @@ namespace UnityEngine
 		{
 			return m_Origin + m_Direction * distance;
 		}
-
-		public override string ToString()
-		{
-			return "Origin: " + m_Origin + ", Dir: " + m_Direction;
-		}
 	}
 }

@@ -1,11 +1,10 @@
 // Stands in for UnityEngine.Rect.
 using System;
-using System.Globalization;
 
 namespace UnityEngine
 {
 	[Serializable]
-	public struct Rect : IEquatable<Rect>
+	public struct Rect
 	{
 		public float x { get; set; }
 		public float y { get; set; }
@@ -19,25 +18,5 @@ namespace UnityEngine
 			this.width = width;
 			this.height = height;
 		}
-
-		public Vector2 size { get { return new Vector2(width, height); } }
-		public Vector2 center { get { return new Vector2(x + width / 2f, y + height / 2f); } }
-		public float xMin { get { return Math.Min(x, x + width); } }
-		public float yMin { get { return Math.Min(y, y + height); } }
-		public float xMax { get { return Math.Max(x, x + width); } }
-		public float yMax { get { return Math.Max(y, y + height); } }
-
-		public bool Contains(Vector2 point)
-		{
-			return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax;
-		}
-
-		public static bool operator ==(Rect a, Rect b) { return a.Equals(b); }
-		public static bool operator !=(Rect a, Rect b) { return !a.Equals(b); }
-
-		public bool Equals(Rect other) { return x.Equals(other.x) && y.Equals(other.y) && width.Equals(other.width) && height.Equals(other.height); }
-		public override bool Equals(object other) { return other is Rect r && Equals(r); }
-		public override int GetHashCode() { return x.GetHashCode() ^ (width.GetHashCode() << 2) ^ (y.GetHashCode() >> 2) ^ (height.GetHashCode() >> 1); }
-		public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})", x, y, width, height); }
 	}
 }

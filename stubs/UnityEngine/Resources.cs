@@ -6,11 +6,6 @@ namespace UnityEngine
 {
 	public sealed class Resources
 	{
-		public static Object Load(string path)
-		{
-			return Load(path, typeof(Object));
-		}
-
 		public static T Load<T>(string path) where T : Object
 		{
 			return (T)Load(path, typeof(T));

@@ -14,7 +14,7 @@ namespace UnityEngine
 
 		public static Resolution currentResolution
 		{
-			get { return new Resolution { width = s_Width, height = s_Height, refreshRate = 60 }; }
+			get { return new Resolution { width = s_Width, height = s_Height }; }
 		}
 	}
 }

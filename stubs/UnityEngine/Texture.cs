@@ -1,11 +1,7 @@
-// Stands in for UnityEngine.Texture: an image's size; no pixels.
+// Stands in for UnityEngine.Texture: an image (named only; no pixels).
 namespace UnityEngine
 {
 	public class Texture : Object
 	{
-		internal int m_Width, m_Height;
-
-		public virtual int width { get { return m_Width; } set { m_Width = value; } }
-		public virtual int height { get { return m_Height; } set { m_Height = value; } }
 	}
 }

@@ -1,12 +1,10 @@
-// Stands in for UnityEngine.Texture2D: an image's size; no pixels.
+// Stands in for UnityEngine.Texture2D: an image (no pixels).
 namespace UnityEngine
 {
 	public class Texture2D : Texture
 	{
 		public Texture2D(int width, int height)
 		{
-			m_Width = width;
-			m_Height = height;
 		}
 	}
 }

@@ -11,6 +11,5 @@ namespace UnityEngine
 		public static float unscaledTime { get { return (float)EngineHost.s_UnscaledTime; } }
 		public static float unscaledDeltaTime { get { return EngineHost.FrameStep; } }
 		public static int frameCount { get { return EngineHost.s_FrameCount; } }
-		public static float fixedDeltaTime { get; set; } = 0.02f;
 	}
 }

@@ -46,12 +46,6 @@ namespace UnityEngine
 			set { m_LocalRotation = m_Parent == null ? value : Quaternion.Inverse(m_Parent.rotation) * value; }
 		}
 
-		public Vector3 eulerAngles
-		{
-			get { return rotation.eulerAngles; }
-			set { rotation = Quaternion.Euler(value); }
-		}
-
 		public Vector3 localEulerAngles
 		{
 			get { return m_LocalRotation.eulerAngles; }
@@ -61,16 +55,6 @@ namespace UnityEngine
 		public Vector3 lossyScale
 		{
 			get { return m_Parent == null ? m_LocalScale : Vector3.Scale(m_Parent.lossyScale, m_LocalScale); }
-		}
-
-		public Vector3 right
-		{
-			get { return rotation * Vector3.right; }
-		}
-
-		public Vector3 up
-		{
-			get { return rotation * Vector3.up; }
 		}
 
 		public Vector3 forward
@@ -101,11 +85,6 @@ namespace UnityEngine
 			return rotation * direction;
 		}
 
-		public Vector3 InverseTransformDirection(Vector3 direction)
-		{
-			return Quaternion.Inverse(rotation) * direction;
-		}
-
 		public Transform parent
 		{
 			get { return m_Parent; }
@@ -126,11 +105,6 @@ namespace UnityEngine
 		public int childCount
 		{
 			get { return m_Children.Count; }
-		}
-
-		public void SetParent(Transform parent)
-		{
-			SetParent(parent, true);
 		}
 
 		public void SetParent(Transform parent, bool worldPositionStays)
@@ -173,11 +147,6 @@ namespace UnityEngine
 					return null;
 			}
 			return t;
-		}
-
-		public void Translate(Vector3 translation)
-		{
-			position += TransformDirection(translation);
 		}
 
 		public void Rotate(Vector3 eulers)

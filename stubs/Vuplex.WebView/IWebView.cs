@@ -5,8 +5,6 @@ namespace Vuplex.WebView
 {
 	public interface IWebView
 	{
-		string Url { get; }
-
 		void LoadUrl(string url);
 
 		void LoadHtml(string html);

@@ -1,4 +1,4 @@
-// Stand-in for Vuplex's MockWebView: renders nothing, records what it was asked to load and run; a script answers with ScriptResults[script], else "".
+// Stand-in for Vuplex's MockWebView: renders nothing, records what it was asked to load; a script answers with ScriptResults[script], else "".
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
@@ -10,25 +10,24 @@ namespace Vuplex.WebView
 
 		public readonly List<string> LoadedUrls = new List<string>();
 		public readonly List<string> LoadedHtml = new List<string>();
-		public readonly List<string> ExecutedScripts = new List<string>();
 
-		public string Url { get; private set; }
+		static MockWebView()
+		{
+			UnityEngine.EngineHost.s_OnReset += () => ScriptResults.Clear();
+		}
 
 		public void LoadUrl(string url)
 		{
-			Url = url;
 			LoadedUrls.Add(url);
 		}
 
 		public void LoadHtml(string html)
 		{
-			Url = "about:blank";
 			LoadedHtml.Add(html);
 		}
 
 		public Task<string> ExecuteJavaScript(string javaScript)
 		{
-			ExecutedScripts.Add(javaScript);
 			string result;
 			return Task.FromResult(ScriptResults.TryGetValue(javaScript, out result) ? result : "");
 		}

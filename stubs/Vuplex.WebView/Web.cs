@@ -5,6 +5,11 @@ namespace Vuplex.WebView
 	{
 		public static int ClearAllDataCalls;
 
+		static Web()
+		{
+			UnityEngine.EngineHost.s_OnReset += () => ClearAllDataCalls = 0;
+		}
+
 		public static void ClearAllData()
 		{
 			ClearAllDataCalls++;

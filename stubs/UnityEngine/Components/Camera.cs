@@ -51,13 +51,6 @@ namespace UnityEngine
 			return transform.position + transform.TransformDirection(new Vector3(x, y, position.z));
 		}
 
-		public Vector3 WorldToScreenPoint(Vector3 position)
-		{
-			Vector3 d = transform.InverseTransformDirection(position - transform.position);
-			float h = HalfHeight(d.z);
-			return new Vector3((d.x / (h * aspect) + 1f) * 0.5f * Screen.width, (d.y / h + 1f) * 0.5f * Screen.height, d.z);
-		}
-
 		public Ray ScreenPointToRay(Vector3 position)
 		{
 			// The ray starts on the near plane.

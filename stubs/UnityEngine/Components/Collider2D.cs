@@ -3,14 +3,12 @@ namespace UnityEngine
 {
 	public class Collider2D : Behaviour
 	{
-		public Vector2 offset { get; set; }
-
 		public Bounds bounds
 		{
 			get
 			{
 				Vector3 size = Vector3.Scale(LocalSize(), transform.lossyScale);
-				return new Bounds(transform.TransformPoint(offset), new Vector3(Mathf.Abs(size.x), Mathf.Abs(size.y), 0f));
+				return new Bounds(transform.position, new Vector3(Mathf.Abs(size.x), Mathf.Abs(size.y), 0f));
 			}
 		}
 

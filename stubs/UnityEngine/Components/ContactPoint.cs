@@ -1,15 +1,12 @@
-// Stands in for UnityEngine.ContactPoint: where two 3D colliders touch, and the normal there.
+// Stands in for UnityEngine.ContactPoint: where two 3D colliders touch, by the normal there.
 namespace UnityEngine
 {
 	public struct ContactPoint
 	{
-		internal ContactPoint(Vector3 point, Vector3 normal)
+		internal ContactPoint(Vector3 normal)
 		{
-			this.point = point;
 			this.normal = normal;
 		}
-
-		public Vector3 point { get; }
 
 		public Vector3 normal { get; }
 	}

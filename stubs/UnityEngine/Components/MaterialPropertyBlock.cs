@@ -8,11 +8,6 @@ namespace UnityEngine
 		private readonly Dictionary<string, float> floats = new Dictionary<string, float>();
 		private readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
 
-		public bool isEmpty
-		{
-			get { return floats.Count == 0 && colors.Count == 0; }
-		}
-
 		public void SetFloat(string name, float value)
 		{
 			floats[name] = value;
