@@ -1,5 +1,6 @@
-// The start: does the engine's part for the game's first screen. It builds what that scene holds, registers the
-// GDPR dialog prefab that the game's own code makes, runs frames, presses Yes and then Agree as a player would,
+// The start: does the engine's part for the game's first screen. It starts the GDPR strings server's stand-in and points
+// the game's web requests at it, builds what that scene holds, registers the GDPR dialog prefab that the game's own code
+// makes, runs frames, prints the title and Yes label the dialog shows, presses Yes and then Agree as a player would,
 // and prints the screen that ended active (the log is printed as it is written).
 using System;
 using UnityEngine;
@@ -10,6 +11,8 @@ public static class Program
 	public static int Main()
 	{
 		EngineHost.Reset();
+		using LocalHttpServer stringsServer = GDPRStringsServer.Start();
+		EngineHost.WebRedirect = stringsServer.BaseUrl;
 		MakeGDPRDialogPrefab();
 
 		new GameObject("InitialPlayerPrefs").AddComponent<InitialPlayerPrefs>();
@@ -25,9 +28,12 @@ public static class Program
 		firstScreen.AddComponent<FirstScreenController>().gamePlayScreenControllerGO = gamePlayScreen;
 		firstScreen.SetActive(true);
 
-		// The game makes the dialog; it shows once its strings request has answered (here it fails and only logs).
+		// The game makes the dialog; it shows once its strings request has answered.
 		EngineHost.RunUntil(() => GDPRDialogController.isVisible, 300);
 		EngineHost.RunFrames(30);
+		GDPRDialog dialog1 = GDPRDialogController.instance.gdprDialog1;
+		Console.WriteLine("Dialog title: " + dialog1.transform.Find("Title").GetComponent<Text>().text);
+		Console.WriteLine("Yes label: " + dialog1.transform.Find("YesButton/Text").GetComponent<Text>().text);
 		Press(GDPRDialogController.instance.gdprDialog1, "YesButton");
 		EngineHost.RunFrames(30);
 		Press(GDPRDialogController.instance.gdprDialog2, "AgreeButton");

@@ -121,8 +121,7 @@ public partial class GDPRDialogController : MonoBehaviour
         RectTransform rTransform =
                 gdprDialog1.gameObject.GetComponent<RectTransform>();
 
-        // This threshold is fixed at 1.8 in code; veryWideAspectRatio is not consulted.
-        if (currentAspectRatio >= 1.8)
+        if (currentAspectRatio >= veryWideAspectRatio)
         {
             // The current aspect ratio is a very wide screen
             Debug.Log("Adjusting for a very wide screen: " +

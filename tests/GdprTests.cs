@@ -176,20 +176,23 @@ public class GdprTests
 		Assert.True(c == null);
 	}
 
-	// Screen size, expected match: very wide, wide, square-ish, very-very-tall, very tall, tall.
+	// Screen size, very wide threshold, expected match: very wide, wide, square-ish, very-very-tall, very tall, tall.
 	[Theory]
-	[InlineData(2400, 1080, 0.9f)]
-	[InlineData(1920, 1080, 0.8f)]
-	[InlineData(1000, 1000, 0.5f)]
-	[InlineData(1080, 1440, 0.3f)]
-	[InlineData(1080, 1620, 0.2f)]
-	[InlineData(1080, 2400, 0.1f)]
-	public void AdjustPositionsMatchesByAspectRatio(int width, int height, float match)
+	[InlineData(2400, 1080, 1.8f, 0.9f)]
+	[InlineData(1440, 800, 1.8f, 0.9f)]
+	[InlineData(1920, 1000, 2.0f, 0.8f)]
+	[InlineData(1920, 1080, 1.8f, 0.8f)]
+	[InlineData(1000, 1000, 1.8f, 0.5f)]
+	[InlineData(1080, 1440, 1.8f, 0.3f)]
+	[InlineData(1080, 1620, 1.8f, 0.2f)]
+	[InlineData(1080, 2400, 1.8f, 0.1f)]
+	public void AdjustPositionsMatchesByAspectRatio(int width, int height, float veryWide, float match)
 	{
 		EngineHost.Reset();
 		NoChoice();
 		EngineHost.SetScreen(width, height);
 		GDPRDialogController c = Layout();
+		c.veryWideAspectRatio = veryWide;
 		c.AdjustPositions();
 		Assert.Equal(match, c.GetComponent<CanvasScaler>().matchWidthOrHeight);
 	}
@@ -197,6 +200,7 @@ public class GdprTests
 	static GDPRDialogController Layout()
 	{
 		GDPRDialogController c = Build(new GameObject("Dialog"));
+		c.veryWideAspectRatio = 1.8f;
 		c.wideAspectRatio = 1.5f;
 		c.veryVeryTallAspectRatio = 0.7f;
 		c.veryTallAspectRatio = 0.6f;

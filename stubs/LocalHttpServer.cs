@@ -1,3 +1,5 @@
+// Stands in for the servers the game asks that can't be had here (the GDPR strings script, the score server): a small HTTP listener on
+// this machine that answers as its owner says and records what it was asked; EngineHost.WebRedirect points the game's requests at it.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -5,7 +7,6 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 
-// A small HTTP listener on this machine that answers as a test says and records what it was asked.
 public sealed class LocalHttpServer : IDisposable
 {
 	private readonly HttpListener listener = new HttpListener();
