@@ -52,6 +52,7 @@ public class FPPopup : MonoBehaviour
 
     public void AddCallback(OnPopupCompletion callback)
     {
+        onPopupCompletedCallback -= callback;
         onPopupCompletedCallback += callback;
     }
 

@@ -74,7 +74,7 @@ public class GameWinPanel : MonoBehaviour, ReviewHandlerListener
 				this.scoreText.text = bestScore.ToString();
 				this.bestScoreText.text = this.scoreText.text;
 			}
-			this.scoreLabel.text = LeanLocalization.GetTranslationText("GameWinPanel_ScoreLabel_New");
+			this.scoreLabel.text = LeanLocalization.GetTranslationText("GameWinPanel_ScoreLabel_Best_New");
 			this.scoreLabel.rectTransform.sizeDelta = new Vector2(150f, 46f);
 			this.scoreText.fontSize = 46;
 		}

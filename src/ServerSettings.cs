@@ -53,8 +53,7 @@ public class ServerSettings : MonoBehaviour
             if(_instance == this)
                 return;
 
-            Destroy(_instance.gameObject);
-            _instance = this;
+            Destroy(gameObject);
             DontDestroyOnLoad(this);
         }
     }
@@ -102,6 +101,7 @@ public class ServerSettings : MonoBehaviour
         Debug.Log("Saving score on server: " + saveScoreUrlWithArgs);
 
         yield return request.SendWebRequest();
+        saveCoroutine = null;
 
         if (request.isNetworkError || request.isHttpError)
         {
@@ -151,6 +151,7 @@ public class ServerSettings : MonoBehaviour
         Debug.Log("Loading score from server.");
 
         yield return request.SendWebRequest();
+        loadCoroutine = null;
 
         if (request.isNetworkError || request.isHttpError)
         {

@@ -100,6 +100,12 @@ public class PopupTests
 		Assert.True(p.isCompleted && set.isFinished);
 		EngineHost.Frame();
 		Assert.True(p != null);
+		// Kept and played again, it hands over once to a popup added while it shows.
+		m.AddPopup(p, false, "Again");
+		FPPopup b = Popup<FPPopup>("b");
+		m.AddPopup(b, null, null);
+		EngineHost.RunSeconds(1.2f);
+		Assert.True(b != null && b.gameObject.activeSelf && m.currentPopupSet.popup == b);
 	}
 
 	[Fact]

@@ -23,38 +23,26 @@ public class ServerSettingsTests
 	}
 
 	[Fact]
-	public void InstanceIsKeptAcrossScenesAndASecondOneReplacesIt()
+	public void SettingsLoadOnceAndTheKeptInstanceOutlivesASecondOneFromTheNextScene()
 	{
 		EngineHost.Reset();
-		var first = ServerSettings.Instance;
-		Assert.Same(first, ServerSettings.Instance);
-		SceneManager.LoadScene("Other");
-		EngineHost.Frame();
-		Assert.True(first != null);
-
-		var second = new GameObject("Second").AddComponent<ServerSettings>();
-		EngineHost.Frame();
-		Assert.True(first == null);
-		Assert.Same(second, ServerSettings.Instance);
-	}
-
-	[Fact]
-	public void StartLoadsTheServerSettingsOnceThroughTheRedirect()
-	{
-		EngineHost.Reset();
-		using var server = new LocalHttpServer(r => (200, "{\"saveScoreUrl\":\"http://127.0.0.1/newsave\",\"fetchScores\":true}"));
+		using var server = new LocalHttpServer(r => (200, r.Url.AbsolutePath == "/settings.php" ? "{\"loadScoreUrl\":\"http://scores.invalid/newload\",\"fetchScores\":true}" : "7"));
 		EngineHost.WebRedirect = server.BaseUrl;
 		ServerSettings.hasSettingsBeenLoaded = false;
-		var settings = MakeSettings(server.BaseUrl);
+		var settings = MakeSettings("http://scores.invalid");
 		settings.url = "http://scores.invalid/settings.php";
-
 		Assert.True(EngineHost.RunUntil(() => ServerSettings.hasSettingsBeenLoaded, 600));
-		Assert.Equal("http://127.0.0.1/newsave", settings.saveScoreUrl);
-		Assert.Equal(new[] { "/settings.php?checksum=" + SettingsChecksum }, server.Requests);
 
-		MakeSettings(server.BaseUrl);
+		SceneManager.LoadScene("Menu");
+		EngineHost.Frame();
+		var gui = new GameObject("Gui").AddComponent<GUIManager>();
+		var second = MakeSettings("http://scores.invalid");
 		EngineHost.RunFrames(30);
-		Assert.Single(server.Requests);
+		Assert.True(second == null);
+		Assert.Same(settings, ServerSettings.Instance);
+		ServerSettings.Instance.LoadLevelModeScore(4, 0);
+		Assert.True(EngineHost.RunUntil(() => gui.bestScore == 7, 600));
+		Assert.Equal(new[] { "/settings.php?checksum=" + SettingsChecksum, "/newload?sid=4&&checksum=" + ScoreChecksum0 }, server.Requests);
 	}
 
 	[Theory]
@@ -78,7 +66,7 @@ public class ServerSettingsTests
 	}
 
 	[Fact]
-	public void LoadInfiniteModeScoreHandsTheBestScoreToTheGui()
+	public void EachSaveAndLoadOfASessionIsSentAndTheLoadedBestGoesToTheGui()
 	{
 		EngineHost.Reset();
 		ServerSettings.hasSettingsBeenLoaded = true;
@@ -86,9 +74,19 @@ public class ServerSettingsTests
 		using var server = new LocalHttpServer(r => (200, "4321"));
 		var settings = MakeSettings(server.BaseUrl);
 
-		settings.LoadInfiniteModeScore(10);
-		Assert.True(EngineHost.RunUntil(() => gui.bestScore == 4321, 600));
-		Assert.Equal("/load?sid=0&&checksum=" + ScoreChecksum0, server.Requests.Single());
+		int Answered() => EngineHost.Logs.Count(l => l.StartsWith("Saved score") || l.StartsWith("Score loaded"));
+		void Send(System.Action send)
+		{
+			int answered = Answered();
+			send();
+			Assert.True(EngineHost.RunUntil(() => Answered() > answered, 600));
+		}
+		Send(() => settings.SaveLevelModeScore(5, 120));
+		Send(() => settings.SaveLevelModeScore(6, 120));
+		Send(() => settings.LoadInfiniteModeScore(10));
+		Send(() => settings.LoadLevelModeScore(2, 0));
+		Assert.Equal(4321, gui.bestScore);
+		Assert.Equal(new[] { "/save?sid=5&&plv=120&&checksum=" + ScoreChecksum120, "/save?sid=6&&plv=120&&checksum=" + ScoreChecksum120, "/load?sid=0&&checksum=" + ScoreChecksum0, "/load?sid=2&&checksum=" + ScoreChecksum0 }, server.Requests);
 	}
 
 	[Fact]
@@ -98,11 +96,12 @@ public class ServerSettingsTests
 		ServerSettings.hasSettingsBeenLoaded = true;
 		var gui = new GameObject("Gui").AddComponent<GUIManager>();
 		using var server = new LocalHttpServer(r => (200, "none"));
-		MakeSettings(server.BaseUrl).LoadLevelModeScore(3, 0);
+		var settings = MakeSettings(server.BaseUrl);
+		settings.LoadLevelModeScore(3, 0);
 		Assert.True(EngineHost.RunUntil(() => EngineHost.Logs.Contains("Error parsing response for loading score!"), 600));
 
-		var offline = MakeSettings("http://scores.invalid");
-		offline.LoadLevelModeScore(3, 0);
+		settings.loadScoreUrl = "http://scores.invalid/load";
+		settings.LoadLevelModeScore(3, 0);
 		Assert.True(EngineHost.RunUntil(() => EngineHost.Logs.Any(l => l.StartsWith("Error while saving score in server: ")), 600));
 		Assert.Equal(0, gui.bestScore);
 	}

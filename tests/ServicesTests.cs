@@ -227,9 +227,11 @@ public class ServicesTests
 	{
 		EngineHost.Reset();
 		var admob = new GameObject("AdMob").AddComponent<AdMobHandlerManager>();
+		LeanLocalization.CurrentTranslations["GameWinPanel_ScoreLabel_New"] = "New best";
+		LeanLocalization.CurrentTranslations["GameWinPanel_ScoreLabel_Best_New"] = "Best";
 		var panel = WinPanel();
 		panel.Show(3, 30, 25, 80f, 70f);
-		Assert.Equal(new[] { "25", "25", "01:10" }, new[] { panel.scoreText.text, panel.bestScoreText.text, panel.timeText.text });
+		Assert.Equal(new[] { "25", "25", "Best", "01:10" }, new[] { panel.scoreText.text, panel.bestScoreText.text, panel.scoreLabel.text, panel.timeText.text });
 		Assert.False(panel.newBestScoreText.GetComponent<LerpColor>().enabled);
 		EngineHost.RunSeconds(6f);
 		Assert.Equal(new[] { "ShowInterstitialAd" }, admob.admobHandler.calls);
