@@ -62,14 +62,12 @@ public class GameScreenController : ScreenController
 		public bool DriverLean;
 		public bool DriverFront;
 		public bool GameIsOver;
-		public bool isActive = true;
 
 		/// <summary>
 		/// Takes the driver out of the race: no gas, no steering, no lean.
 		/// </summary>
 		public void deactivateDriver()
 		{
-			isActive = false;
 			gasGone = true;
 			rotationRotate = 0;
 			DriverLean = false;
@@ -195,6 +193,7 @@ public class GameScreenController : ScreenController
        GameObject tutorialDialogControllerGameObject = new GameObject();
        tutorialDialogControllerGameObject.name = "TutorialDialogController";
        tutorialDialogControllerGameObject.transform.localPosition = Vector3.zero;
+       tutorialDialogControllerGameObject.AddComponent<ScreenController>();
        tutorialDialogController = tutorialDialogControllerGameObject.AddComponent<TutorialDialogsController>();
        tutorialDialogController.sectionName = sectionName;
 

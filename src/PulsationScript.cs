@@ -37,11 +37,12 @@ public class PulsationScript : MonoBehaviour
 		{
 			// The Lerp factor depends on frame time. At 60 fps with speed 5, t is about 0.083 per
 			// frame. Above 1 it clamps and the scale jumps straight to the target.
-			this.myTransform.localScale = Vector3.Lerp(this.myTransform.localScale, this.targetScale, Time.deltaTime * frequency);
+			// Lerp only nears its end, so each phase ends within 0.01 of it.
+			this.myTransform.localScale = Vector3.Lerp(this.myTransform.localScale, scaling1 ? this.targetScale : this.originalScale, Time.deltaTime * frequency);
 			if (scaling1)
 			{
 				// Only x and y are compared, and z is ignored.
-				if (this.myTransform.localScale.x >= this.targetScale.x && this.myTransform.localScale.y >= this.targetScale.y)
+				if (this.myTransform.localScale.x >= this.targetScale.x - 0.01f && this.myTransform.localScale.y >= this.targetScale.y - 0.01f)
 				{
 					scaling1 = false;
 					this.ScaleFirst();
@@ -49,7 +50,7 @@ public class PulsationScript : MonoBehaviour
 			}
 			else
 			{
-				if (this.myTransform.localScale.x <= this.originalScale.x && this.myTransform.localScale.y <= this.originalScale.y)
+				if (this.myTransform.localScale.x <= this.originalScale.x + 0.01f && this.myTransform.localScale.y <= this.originalScale.y + 0.01f)
 				{
 					break;
 				}

@@ -138,6 +138,11 @@ public class BehaviourTests
 		Assert.Equal(new Vector3(0.5f, 0.5f, 1f), pulse.transform.localScale);
 		EngineHost.RunFrames(2);
 		Assert.Equal(Vector3.one, pulse.transform.localScale);
+		PulsationScript grow = Make<PulsationScript>("Grow", p => { p.speed = 5f; p.targetScale = new Vector3(1.5f, 1.5f, 1f); });
+		Assert.True(EngineHost.RunUntil(() => grow.transform.localScale.x >= 1.5f, 90));
+		Assert.Equal(new Vector3(1.5f, 1.5f, 1f), grow.transform.localScale);
+		Assert.True(EngineHost.RunUntil(() => grow.transform.localScale.x <= 1f, 90));
+		Assert.Equal(Vector3.one, grow.transform.localScale);
 	}
 
 	[Fact]

@@ -116,7 +116,7 @@ public class ScreenTests
 	}
 
 	[Fact]
-	public void GamePauseAndUnpause_LeaveTimeToAnOpenTutorial()
+	public void GamePauseAndUnpause_LeaveTimeToAnOpenTutorial_ThatAClickShowsAndCloses()
 	{
 		EngineHost.Reset();
 		var screen = GameScreen(out GameObject go);
@@ -143,6 +143,14 @@ public class ScreenTests
 		Time.timeScale = 1;
 		go.SendMessage("GamePause");
 		Assert.Equal(1f, Time.timeScale);
+		EngineHost.RunSeconds(1.6f);
+		Assert.Equal(Vector3.zero, tutorial.transform.localScale);
+		EngineHost.PressMouseButton(0);
+		EngineHost.ReleaseMouseButton(0);
+		EngineHost.Frame();
+		Assert.Equal(1, PlayerPrefs.GetInt("Watcher.TutorialDialog.True.Click"));
+		Assert.Equal(Vector3.zero, tutorial.transform.localScale);
+		Assert.DoesNotContain(EngineHost.Logs, line => line.Contains("Exception"));
 	}
 
 	[Fact]
@@ -238,7 +246,7 @@ public class ScreenTests
 		screen.GameOverLost();
 		screen.ShowLostLevelDialogAfterDelay();
 
-		Assert.False(screen.driver.isActive);
+		Assert.True(screen.driver.gasGone);
 		Assert.False(GarageScreenController.isNitroOn);
 		var dialog = Assert.Single(screen.GAMEPLAY_END_GAME_PREFAB.GetComponents<LostLevelDialogController>());
 		Assert.True(dialog.isShowing);
