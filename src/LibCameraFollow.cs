@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Keeps an orthographic camera within margins of the "Player" object, leaning horizontally toward
-/// the goal and clamping vertically to the bounds box.
+/// the goal and clamping to the bounds box.
 /// </summary>
 public class LibCameraFollow: MonoBehaviour
 {
@@ -100,7 +100,6 @@ public class LibCameraFollow: MonoBehaviour
     }
     else
       this.offsetX = this.goalObject.transform.position.x;
-    // Only Y is clamped to minY..maxY; X is never clamped to minX or maxX.
-    this.transform.position = new Vector3(!this.CheckXMargin() ? this.transform.position.x : Mathf.Lerp(this.transform.position.x, this.offsetX, this.xSmooth * Time.deltaTime), Mathf.Clamp(!this.CheckYMargin() ? this.transform.position.y : Mathf.Lerp(this.transform.position.y, this.player.transform.position.y + this.offsetY, this.ySmooth * Time.deltaTime), this.minY, this.maxY), this.transform.position.z);
+    this.transform.position = new Vector3(Mathf.Clamp(!this.CheckXMargin() ? this.transform.position.x : Mathf.Lerp(this.transform.position.x, this.offsetX, this.xSmooth * Time.deltaTime), this.minX, this.maxX), Mathf.Clamp(!this.CheckYMargin() ? this.transform.position.y : Mathf.Lerp(this.transform.position.y, this.player.transform.position.y + this.offsetY, this.ySmooth * Time.deltaTime), this.minY, this.maxY), this.transform.position.z);
   }
 }

@@ -101,19 +101,27 @@ public class BehaviourTests
 		Near(new Vector3(-2f, 1f, -10f), follow.transform.position);
 	}
 
+	// A camera following "Hero" in a bounds box 100 by 30 centred at (boundsX, 15), the goal at (goalX, 0).
+	static LibCameraFollow CameraFollow(float boundsX, float goalX, out GameObject player)
+	{
+		EngineHost.Reset();
+		player = new GameObject("Hero");
+		player.tag = "Player";
+		BoxCollider2D bounds = new GameObject("Bounds").AddComponent<BoxCollider2D>();
+		bounds.transform.position = new Vector3(boundsX, 15f, 0f);
+		bounds.size = new Vector2(100f, 30f);
+		LibCameraFollow follow = MainCamera().gameObject.AddComponent<LibCameraFollow>();
+		follow.bounds = bounds.gameObject;
+		follow.goalObject = new GameObject("Goal");
+		follow.goalObject.transform.position = new Vector3(goalX, 0f, 0f);
+		return follow;
+	}
+
 	[Fact]
 	public void LibCameraFollow_TracksOutsideMargins()
 	{
-		EngineHost.Reset();
-		GameObject player = new GameObject("Hero");
-		player.tag = "Player";
-		BoxCollider2D bounds = new GameObject("Bounds").AddComponent<BoxCollider2D>();
-		bounds.transform.position = new Vector3(0f, 15f, 0f);
-		bounds.size = new Vector2(100f, 30f);
-		Camera camera = MainCamera();
-		LibCameraFollow follow = camera.gameObject.AddComponent<LibCameraFollow>();
-		follow.bounds = bounds.gameObject;
-		follow.goalObject = new GameObject("Goal");
+		LibCameraFollow follow = CameraFollow(0f, 0f, out GameObject player);
+		Camera camera = follow.GetComponent<Camera>();
 		camera.transform.position = new Vector3(0.3f, 5.5f, -10f);
 		player.transform.position = new Vector3(0.5f, 6f, 0f);
 		EngineHost.RunFrames(10);
@@ -125,6 +133,21 @@ public class BehaviourTests
 		Assert.Equal(25f, camera.transform.position.y, 3);
 		Assert.InRange(camera.transform.position.x, 0.3f, 0.5f);
 		Near(new Vector3(0.5f + 5f * 16f / 9f, 30f, 2f), follow.GetWorldPositionOnPlane(new Vector3(1920f, 1080f, 0f), 2f));
+	}
+
+	[Fact]
+	public void LibCameraFollow_GoalAtTheRightEdge_KeepsTheScreenInside()
+	{
+		Transform camera = CameraFollow(50f, 100f, out GameObject player).transform;
+		float maxX = 100f - 5f * 16f / 9f;
+		for (float x = 80f; x < 97.1f; x += 0.5f)
+		{
+			player.transform.position = new Vector3(x, 5f, 0f);
+			EngineHost.Frame();
+			Assert.True(camera.position.x <= maxX + 1e-4f, camera.position.ToString());
+		}
+		EngineHost.RunFrames(60);
+		Assert.Equal(maxX, camera.position.x, 3);
 	}
 
 	[Fact]
