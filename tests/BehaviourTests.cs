@@ -101,19 +101,27 @@ public class BehaviourTests
 		Near(new Vector3(-2f, 1f, -10f), follow.transform.position);
 	}
 
+	// A camera following "Hero" in a bounds box 100 by 30 centred at (boundsX, 15), the goal at (goalX, 0).
+	static LibCameraFollow CameraFollow(float boundsX, float goalX, out GameObject player)
+	{
+		EngineHost.Reset();
+		player = new GameObject("Hero");
+		player.tag = "Player";
+		BoxCollider2D bounds = new GameObject("Bounds").AddComponent<BoxCollider2D>();
+		bounds.transform.position = new Vector3(boundsX, 15f, 0f);
+		bounds.size = new Vector2(100f, 30f);
+		LibCameraFollow follow = MainCamera().gameObject.AddComponent<LibCameraFollow>();
+		follow.bounds = bounds.gameObject;
+		follow.goalObject = new GameObject("Goal");
+		follow.goalObject.transform.position = new Vector3(goalX, 0f, 0f);
+		return follow;
+	}
+
 	[Fact]
 	public void LibCameraFollow_TracksOutsideMargins()
 	{
-		EngineHost.Reset();
-		GameObject player = new GameObject("Hero");
-		player.tag = "Player";
-		BoxCollider2D bounds = new GameObject("Bounds").AddComponent<BoxCollider2D>();
-		bounds.transform.position = new Vector3(0f, 15f, 0f);
-		bounds.size = new Vector2(100f, 30f);
-		Camera camera = MainCamera();
-		LibCameraFollow follow = camera.gameObject.AddComponent<LibCameraFollow>();
-		follow.bounds = bounds.gameObject;
-		follow.goalObject = new GameObject("Goal");
+		LibCameraFollow follow = CameraFollow(0f, 0f, out GameObject player);
+		Camera camera = follow.GetComponent<Camera>();
 		camera.transform.position = new Vector3(0.3f, 5.5f, -10f);
 		player.transform.position = new Vector3(0.5f, 6f, 0f);
 		EngineHost.RunFrames(10);
@@ -128,6 +136,21 @@ public class BehaviourTests
 	}
 
 	[Fact]
+	public void LibCameraFollow_GoalAtTheRightEdge_KeepsTheScreenInside()
+	{
+		Transform camera = CameraFollow(50f, 100f, out GameObject player).transform;
+		float maxX = 100f - 5f * 16f / 9f;
+		for (float x = 80f; x < 97.1f; x += 0.5f)
+		{
+			player.transform.position = new Vector3(x, 5f, 0f);
+			EngineHost.Frame();
+			Assert.True(camera.position.x <= maxX + 1e-4f, camera.position.ToString());
+		}
+		EngineHost.RunFrames(60);
+		Assert.Equal(maxX, camera.position.x, 3);
+	}
+
+	[Fact]
 	public void PulsationScript_PulsesAfterDelay()
 	{
 		EngineHost.Reset();
@@ -138,6 +161,11 @@ public class BehaviourTests
 		Assert.Equal(new Vector3(0.5f, 0.5f, 1f), pulse.transform.localScale);
 		EngineHost.RunFrames(2);
 		Assert.Equal(Vector3.one, pulse.transform.localScale);
+		PulsationScript grow = Make<PulsationScript>("Grow", p => { p.speed = 5f; p.targetScale = new Vector3(1.5f, 1.5f, 1f); });
+		Assert.True(EngineHost.RunUntil(() => grow.transform.localScale.x >= 1.5f, 90));
+		Assert.Equal(new Vector3(1.5f, 1.5f, 1f), grow.transform.localScale);
+		Assert.True(EngineHost.RunUntil(() => grow.transform.localScale.x <= 1f, 90));
+		Assert.Equal(Vector3.one, grow.transform.localScale);
 	}
 
 	[Fact]
