@@ -13,6 +13,8 @@ public class LevelHudTests
 	AudioClip won, lost;
 	SoundManager sound;
 
+	public LevelHudTests() => LevelGuiManager.lostLevelNumber = -1;
+
 	static GameObject Go(string name, Transform parent = null, params Type[] components)
 	{
 		GameObject go = new GameObject(name, components);
@@ -30,7 +32,6 @@ public class LevelHudTests
 		ApplicationModel.selectedLevelToPlayNowIndex = 0;
 		ApplicationModel.adsEnabled = ApplicationModel.shouldShowAds = ApplicationModel.hasCheckedTutorial = false;
 		SlowMotionBonus.activateSlowMotionBonus = SpeedUpBonus.activateSpeedUpBonus = ClearObstaclesBlockadeBonus.activateClearObstaclesBonus = false;
-		LevelGuiManager.previousLevelNumber = LevelGuiManager.currentLevelNumberOfLoses = 0;
 		SceneManager.LoadScene("Level3");
 		EngineHost.Frame();
 
@@ -90,6 +91,20 @@ public class LevelHudTests
 		EngineHost.AddAnimationClip(animator, "LoadingScreenFadeOutState", 0.5f);
 		root.SetActive(true);
 		EngineHost.Frame();
+		return gui;
+	}
+
+	// Level 2 (numOfLosesReload 2) is lost, its reload pressed and the interstitial closed.
+	LevelGuiManager LoseAndReload()
+	{
+		var gui = Hud(2);
+		gui.numOfLosesReload = 2;
+		ApplicationModel.shouldShowAds = ApplicationModel.adsEnabled = true;
+		gui.ShowGameLostScreen();
+		EngineHost.Frame();
+		gui.ReloadLevel(null);
+		Assert.False(gui.loadingScreen.activeSelf);
+		gui.OnInterstitialClosedSignalFromListener();
 		return gui;
 	}
 
@@ -209,7 +224,7 @@ public class LevelHudTests
 		Assert.Contains(lost, EngineHost.PlayedClips);
 		EngineHost.Frame();
 		Assert.True(gui.levelFailed);
-		Assert.Equal(1, LevelGuiManager.currentLevelNumberOfLoses);
+		Assert.Equal(1, LevelGuiManager.lostLevelNumberOfLoses);
 	}
 
 	[Fact]
@@ -259,34 +274,17 @@ public class LevelHudTests
 	}
 
 	[Fact]
-	public void ReloadLevel_WithAds_WaitsForInterstitialAndVideo()
+	public void SecondLoseReload_OffersVideoThatGrantsUnlimitedLives()
 	{
 		EngineHost.Reset();
-		var gui = Hud(2);
-		ApplicationModel.shouldShowAds = ApplicationModel.adsEnabled = true;
-		LevelGuiManager.currentLevelNumberOfLoses = 1;
-		gui.ReloadLevel(null);
-		EngineHost.Frame();
-		Assert.Equal(LevelGuiManager.AFTER_INTERSTITIAL_ACTION.RestartLevel, gui.afterInterstitialAction);
-		Assert.Equal(0, LevelGuiManager.currentLevelNumberOfLoses);
-		Assert.False(gui.loadingScreen.activeSelf);
-		gui.OnInterstitialClosedSignalFromListener();
-		Assert.True(gui.isReloading);
-		Assert.True(Plays(gui.loadingScreen, "LoadingScreenFadeInForAdWatchState"));
+		var gui = LoseAndReload();
+		Assert.False(gui.watchVideoPromptPanel.activeSelf);
+		Assert.True(gui.isReloading && Plays(gui.loadingScreen, "LoadingScreenFadeInForAdWatchState"));
 		ApplicationModel.shouldShowAds = false;
 		gui.OnRewardVideoCompleted();
 		EngineHost.Frame();
 		Assert.True(gui == null);
-	}
-
-	[Fact]
-	public void LoseLimitCrossed_OffersVideoThatGrantsUnlimitedLives()
-	{
-		EngineHost.Reset();
-		var gui = Hud(2);
-		gui.numOfLosesReload = 2;
-		LevelGuiManager.currentLevelNumberOfLoses = 2;
-		gui.ShowInterstitial(LevelGuiManager.AFTER_INTERSTITIAL_ACTION.RestartLevel);
+		gui = LoseAndReload();
 		Assert.True(gui.watchVideoPromptPanel.activeSelf && gui.showingWatchVideoPrompt);
 		Assert.False(gui.isReloading);
 		gui.OnRewardVideoCompleted();
@@ -296,8 +294,8 @@ public class LevelHudTests
 		Assert.False(gui.showingWatchVideoPrompt || gui.hasJustPromptedToWatchVideo);
 		EngineHost.RunSeconds(0.6f);
 		Assert.False(gui.watchVideoPromptPanel.activeSelf);
-		gui.ShowInterstitial(LevelGuiManager.AFTER_INTERSTITIAL_ACTION.RestartLevel);
-		Assert.True(gui.isReloading);
+		gui = LoseAndReload();
+		Assert.True(gui.isReloading && !gui.watchVideoPromptPanel.activeSelf);
 	}
 
 	[Fact]
@@ -356,17 +354,20 @@ public class LevelHudTests
 	}
 
 	[Fact]
-	public void LoadingScreen_RepeatingCheckHidesOnlyAfterFadeOut()
+	public void LoadingScreen_AfterRefusedSkip_FadesOutThenHides()
 	{
 		EngineHost.Reset();
 		var gui = Hud(2);
-		gui.hasJustPromptedToWatchVideo = true;
-		gui.OnRewardVideoClosed();
-		EngineHost.RunSeconds(3.5f);
-		Assert.True(gui.loadingScreen.activeSelf);
-		gui.HideLoadingScreen();
-		EngineHost.RunSeconds(1.1f);
+		gui.RefuseSkipLevelVideo();
+		EngineHost.RunSeconds(2.9f);
+		Assert.True(Plays(gui.loadingScreen, "LoadingScreenFadeInState"));
+		EngineHost.RunSeconds(0.2f);
+		Assert.True(Plays(gui.loadingScreen, "LoadingScreenFadeOutState"));
+		EngineHost.RunSeconds(1f);
 		Assert.False(gui.loadingScreen.activeSelf);
+		gui.ShowWaitForAdScreen();
+		EngineHost.RunSeconds(2f);
+		Assert.True(gui.loadingScreen.activeSelf);
 	}
 
 	[Fact]

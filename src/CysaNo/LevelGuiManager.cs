@@ -14,6 +14,11 @@ namespace CysaNo {
 
         public static int currentLevelNumberOfLoses = 0;
 
+        //The level lost last and its loses, kept through its reloads (ReloadLevel clears the two above before CheckNumLoseCrossed runs)
+        public static int lostLevelNumber = -1;
+
+        public static int lostLevelNumberOfLoses = 0;
+
         public enum AFTER_INTERSTITIAL_ACTION
         {
             NextLevel, RestartLevel, GotoMainMenu, Undefined
@@ -566,14 +571,15 @@ namespace CysaNo {
                 HideLoadingScreen();
         }
 
-        //True while the loading screen is still up although its fade out has been played
+        //True while the loading screen is up in a state HideLoadingScreen moves on: faded in, it plays the fade out; fading out, it hides the screen.
+        //The fade-out clip's event goes to the loading screen's own object and reaches no handler, so the repeating check does both
         public bool CheckIfLoadingScreenHasFadedOut()
         {
             if (loadingScreen.activeSelf == false)
                 return false;
 
             AnimatorStateInfo state = loadingScreen.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0);
-            return state.IsName("LoadingScreenFadeOutState") || state.IsName("LoadingScreenFadeOutAfterAdWatchState");
+            return state.IsName("LoadingScreenFadeInState") || state.IsName("LoadingScreenFadeOutState") || state.IsName("LoadingScreenFadeOutAfterAdWatchState");
         }
 
         //Called by super method
@@ -636,12 +642,13 @@ namespace CysaNo {
         //After numOfLosesReload loses on this level the player is offered a video for unlimited lives instead of a reload
         public bool CheckNumLoseCrossed()
         {
-            if (numOfLosesReload <= 0 || currentLevelNumberOfLoses < numOfLosesReload || varStorage.getInt("UnlimitedLivesReward") > 0)
+            if (numOfLosesReload <= 0 || lostLevelNumberOfLoses < numOfLosesReload || varStorage.getInt("UnlimitedLivesReward") > 0)
                 return false;
 
             HideWaitForAdScreen();
             watchVideoPromptPanel.SetActive(true);
-            showingWatchVideoPrompt = hasJustPromptedToWatchVideo = true;
+            showingWatchVideoPrompt = true;
+            hasJustPromptedToWatchVideo = true;
             return true;
         }
 
@@ -701,12 +708,12 @@ namespace CysaNo {
 
             if (levelFailed)
             {
-                if (previousLevelNumber != ApplicationModel.selectedLevelNumber)
+                if (lostLevelNumber != ApplicationModel.selectedLevelNumber)
                 {
-                    previousLevelNumber = ApplicationModel.selectedLevelNumber;
-                    currentLevelNumberOfLoses = 0;
+                    lostLevelNumber = ApplicationModel.selectedLevelNumber;
+                    lostLevelNumberOfLoses = 0;
                 }
-                currentLevelNumberOfLoses++;
+                lostLevelNumberOfLoses++;
             }
         }
 
@@ -741,7 +748,9 @@ namespace CysaNo {
             }
 
             ApplicationModel.selectedLevelNumber += 1;
-            bool carrySlowMotion = SlowMotionBonus.activateSlowMotionBonus, carrySpeedUp = SpeedUpBonus.activateSpeedUpBonus, carryClearObstacles = ClearObstaclesBlockadeBonus.activateClearObstaclesBonus;
+            bool carrySlowMotion = SlowMotionBonus.activateSlowMotionBonus;
+            bool carrySpeedUp = SpeedUpBonus.activateSpeedUpBonus;
+            bool carryClearObstacles = ClearObstaclesBlockadeBonus.activateClearObstaclesBonus;
             ResetVars();
             SlowMotionBonus.activateSlowMotionBonus = carrySlowMotion;
             SpeedUpBonus.activateSpeedUpBonus = carrySpeedUp;
