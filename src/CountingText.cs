@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -77,10 +78,14 @@ public class CountingText : MonoBehaviour
 		onTweenCompleteCallBack();
 	}
 
+	// Each step goes by name to the tween's update callback where the component has one (as
+	// TimeCountingText does); otherwise the plain number is written.
 	private void ShowValue(int value)
 	{
 		currentValue = value;
-		if (tweenContent != null)
+		if (GetType().GetMethod("onTweenFloatUpdateCallBack", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) != null)
+			SendMessage("onTweenFloatUpdateCallBack", (float)value);
+		else if (tweenContent != null)
 			tweenContent.text = prefix + value + suffix;
 	}
 }

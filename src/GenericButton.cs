@@ -1,5 +1,4 @@
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -25,7 +24,8 @@ public class GenericButton : MonoBehaviour
 
 	public int pageNumber;
 
-	public Dictionary<string, object> buttonData = new Dictionary<string, object>();
+	// A Hashtable, as its callers read a missing key as null.
+	public Hashtable buttonData = new Hashtable();
 
 	public GenericLabel mTitle;
 

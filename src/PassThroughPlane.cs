@@ -87,19 +87,30 @@ public class PassThroughPlane : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Goes on with the automatic move from where it stopped.
+	/// Goes on with the automatic move from where it stopped; its distance is the number of worlds
+	/// between Kim's world and the one she is held for.
 	/// </summary>
 	public void ContinueAutomove()
 	{
 		mState = SwipingState.AUTO_MOVE;
+		KimController kim = mKimObject != null ? mKimObject.GetComponent<KimController>() : null;
+		if (kim != null)
+			mDeltaGridScrollView = Mathf.Abs(kim.targetWorldIndex - kim.worldIndex);
 	}
 
 	/// <summary>
-	/// An automatic move ends at the next frame; the move to centre runs mDeltaAnimationFrame
-	/// frames, bringing the grid to mTargetGridMarginTop. Either then reports OnDoneTweening.
+	/// x moves to targetLerpX over a quarter second after a drag or a focus sets it. An automatic
+	/// move ends at the next frame; the move to centre runs mDeltaAnimationFrame frames, bringing
+	/// the grid to mTargetGridMarginTop. Either then reports OnDoneTweening.
 	/// </summary>
 	private void LateUpdate()
 	{
+		if (diffLerp > 0f)
+		{
+			x = Mathf.MoveTowards(x, targetLerpX, 4f * diffLerp * Time.deltaTime);
+			if (x == targetLerpX)
+				diffLerp = 0f;
+		}
 		if (mState == SwipingState.IDLE)
 			return;
 		if (mState == SwipingState.AUTO_MOVE_TO_CENTER)

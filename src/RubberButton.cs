@@ -71,7 +71,6 @@ public class RubberButton : GenericButton
 		mReleasedAsButton = false;
 		if (isPress)
 			InvokeClickHandler();
-		ReleasePress();
 	}
 
 	public void SetButtonInputEnable(bool isEnabled)
@@ -94,7 +93,7 @@ public class RubberButton : GenericButton
 		{
 			transform.localScale = targetScale;
 			if (isZoomOut)
-				DoneZoomOut();
+				EndPress();
 			return;
 		}
 		mZoom = StartCoroutine(ZoomTo(targetScale, isZoomOut));
@@ -107,12 +106,20 @@ public class RubberButton : GenericButton
 		while (elapsed < zoomDuration)
 		{
 			yield return null;
-			elapsed += Time.deltaTime;
+			// Unscaled, so that a press completes while play is paused.
+			elapsed += Time.unscaledDeltaTime;
 			transform.localScale = Vector3.Lerp(startScale, targetScale, Mathf.Clamp01(elapsed / zoomDuration));
 		}
 		transform.localScale = targetScale;
 		mZoom = null;
 		if (isZoomOut)
-			DoneZoomOut();
+			EndPress();
+	}
+
+	// The press is released whether or not an override of DoneZoomOut calls the base.
+	private void EndPress()
+	{
+		ReleasePress();
+		DoneZoomOut();
 	}
 }

@@ -261,13 +261,11 @@ public class WorldSelectScreenController : ScreenController
 	public void GotoPage(int pageNumber)
 	{
 		activePageNumber = pageNumber;
-		// Each page is one map of the scrolling panel; only the page's own map stays shown.
-		for (int i = 1; i <= pageCount; i++)
-		{
-			Transform map = transform.Find("World Scrolling Panel/Map" + i);
-			if (map != null)
-				map.gameObject.SetActive(i == pageNumber);
-		}
+		// Each page is one map of the scrolling panel; the page's map is shown, and the others stay
+		// as they are for GetLevelButton and the up/down drags.
+		Transform map = transform.Find("World Scrolling Panel/Map" + pageNumber);
+		if (map != null)
+			map.gameObject.SetActive(true);
 	}
 
 	/** Show the world (map page) that holds the selected level */

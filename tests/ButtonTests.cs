@@ -34,7 +34,7 @@ public class ButtonTests
 		return go;
 	}
 
-	static void Click(GameObject button, bool asButton = true)
+	internal static void Click(GameObject button, bool asButton = true)
 	{
 		button.SendMessage("OnMouseDown");
 		button.SendMessage("OnMouseUp");
@@ -44,9 +44,10 @@ public class ButtonTests
 	}
 
 	[Fact]
-	public void CloseDialogButton_ZoomsInAndOut_HandsClickToNearestHandler_ThenDeactivatesDialog()
+	public void CloseDialogButton_ZoomsInAndOutWhilePaused_HandsClickToNearestHandler_ThenDeactivatesDialog()
 	{
 		EngineHost.Reset();
+		Time.timeScale = 0f;
 		var outer = Root(out GameObject root);
 		var inner = Child("Dialog", root).AddComponent<RecordingHandler>();
 		var row = Child("Row", inner.gameObject);

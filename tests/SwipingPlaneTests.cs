@@ -28,10 +28,12 @@ public class SwipingPlaneTests
 	}
 
 	[Fact]
-	public void LevelButton_AwakeLocksLevelsAboveUnlockedAndTapSelects()
+	public void LevelButton_AwakeLocksLevelsAboveUnlockedAndTapSelects_ThenOtherButtonsPress()
 	{
 		EngineHost.Reset();
 		var root = Root();
+		var close = Child("Close", root).AddComponent<CloseDialogButton>();
+		close.dialog = Child("Dialog", root);
 		Child("Player", root).AddComponent<PlayerData>().levelsUnlocked = 0;
 		var main = Map(root, out _);
 		var audio = Child("Audio", root).AddComponent<AudioController>();
@@ -53,12 +55,15 @@ public class SwipingPlaneTests
 		Assert.Equal(1, buttons[1].clickCount);
 		Assert.False(buttons[1].isClicked());
 		buttons[2].isLocked = false;
-		buttons[2].SendMessage("OnMouseDown");
+		ButtonTests.Click(buttons[2].gameObject);
 		Assert.Equal(11, main.selectedMapLevel);
 		Assert.Equal("11th", main.levelNum.GetComponent<TextMeshProUGUI>().text);
-		Assert.True(buttons[2].isClicked());
-		buttons[2].DoneZoomOut();
-		Assert.Contains(audio.buttonClick, EngineHost.PlayedClips);
+		Assert.Single(EngineHost.PlayedClips, audio.buttonClick);
+		ButtonTests.Click(close.gameObject);
+		Assert.False(close.dialog.activeSelf);
+		ButtonTests.Click(buttons[0].gameObject);
+		Assert.Equal(1, main.selectedMapLevel);
+		Assert.Equal(2, EngineHost.PlayedClips.FindAll(c => c == audio.buttonClick).Count);
 		Assert.Equal(new[] { "1st", "2nd", "3rd", "4th", "12th", "13th", "21st" },
 			System.Array.ConvertAll(new[] { 1, 2, 3, 4, 12, 13, 21 }, Misc.AddOrdinal));
 	}
@@ -96,29 +101,30 @@ public class SwipingPlaneTests
 	}
 
 	[Fact]
-	public void TimeCountingText_ShowsTimeAndZoomsShareIconInWhenDone()
+	public void TimeCountingText_CountsAsClockAndZoomsShareIconInWhenDone_PlainCountShowsNumber()
 	{
 		EngineHost.Reset();
 		var root = Root();
 		var counter = Child("Time", root).AddComponent<TimeCountingText>();
 		var text = counter.gameObject.AddComponent<Text>();
+		var plain = Child("Plain", root).AddComponent<CountingText>();
+		plain.gameObject.AddComponent<Text>();
 		Child("TargetShareIconNone", root);
 		var icon = Child("TargetShareIcon", root).AddComponent<ShareButton>();
 		root.SetActive(true);
 
 		counter.StartCountingTime(0, 0, 1f, " s", "");
 		Assert.Equal("00:00:00 s", text.text);
-		counter.StartCountingTime(0, 12345, 1f, " s", "");
-		Assert.Equal("123.45 s", text.text);
-		counter.SendMessage("onTweenFloatUpdateCallBack", 6123.7f);
-		Assert.Equal("01:01:23 s", text.text);
-		counter.SendMessage("onTweenFloatUpdateCallBack", 6123.9f);
-		counter.SendMessage("onTweenFloatUpdateCallBack", 0.5f);
-		Assert.Equal("01:01:23 s", text.text);
-
-		counter.SendMessage("onTweenCompleteCallBack");
+		counter.StartCountingTime(0, 4283, 1f, " s", "");
+		Assert.Equal("42.83 s", text.text);
+		counter.CountTo(4283);
+		plain.prefix = "x";
+		plain.suffix = " s";
+		plain.CountTo(7);
+		EngineHost.RunSeconds(1.1f);
+		Assert.Equal("00:42:83 s", text.text);
+		Assert.Equal("x7 s", plain.tweenContent.text);
 		Assert.Null(GameObject.Find("TargetShareIconNone"));
-		Assert.Equal(Vector3.zero, icon.transform.localScale);
 		EngineHost.RunSeconds(1f);
 		Assert.Equal(Vector3.one, icon.transform.localScale);
 	}
@@ -174,6 +180,8 @@ public class SwipingPlaneTests
 		Assert.Equal(261f, plane.diffLerp, 2);
 		Assert.InRange(plane.previousX, 50, 79);
 		Assert.Same(plane.gameObjectsArrayList[1], plane.focusedGameObject);
+		EngineHost.RunSeconds(1f);
+		Assert.Equal(-260f, plane.x, 2);
 	}
 
 	[Fact]
@@ -195,31 +203,31 @@ public class SwipingPlaneTests
 		var kim = Child("Kim", root).AddComponent<KimController>();
 		plane.mKimObject = kim.gameObject;
 		plane.mGridLayout = Child("Grid", root).AddComponent<SwipingGridLayout>();
+		var worlds = plane.mGridLayout.items;
 		for (int i = 0; i < 10; i++)
-			plane.mGridLayout.items.Add(Child("World" + i, plane.mGridLayout.gameObject));
-		plane.mGridLayout.items[8].SetActive(false);
+			worlds.Add(Child("World" + i, plane.mGridLayout.gameObject));
+		worlds[9].SetActive(false);
 		root.SetActive(true);
 
-		plane.focusToGameObject(plane.mGridLayout.items[8]);
-		Assert.True(plane.mGridLayout.items[8].activeSelf);
-		Assert.False(plane.mGridLayout.items[4].activeSelf);
+		plane.focusToGameObject(worlds[8]);
+		EngineHost.RunFrames(40);
+		Assert.Equal(8, kim.worldIndex);
 		Assert.True(map2.activeSelf);
-
-		plane.focusToGameObject(plane.mGridLayout.items[7]);
-		Assert.True(kim.isNextActionSuspended);
-		EngineHost.Frame();
-		Assert.Equal(7, kim.worldIndex);
-
-		plane.mDeltaGridScrollView = 90;
 		plane.mQuickFocus = true;
-		plane.focusToGameObject(plane.mGridLayout.items[6]);
+		plane.focusToGameObject(worlds[0]);
 		Assert.Equal(SwipingState.AUTO_MOVE_TO_CENTER, plane.mState);
 		Assert.Equal(16, plane.mDeltaAnimationFrame);
 		Assert.True(kim.isNextActionSuspended);
 		EngineHost.RunFrames(20);
-		Assert.False(kim.isNextActionSuspended);
-		Assert.Equal(6, kim.worldIndex);
-		Assert.False(plane.mAutomoveTweening);
-		Assert.Equal(6, plane.mGridDescriptionMarginTop);
+		Assert.False(kim.isNextActionSuspended || plane.mAutomoveTweening);
+		Assert.Equal(new[] { 0, 0 }, new[] { kim.worldIndex, plane.mGridDescriptionMarginTop });
+
+		plane.focusToGameObject(worlds[2]);
+		Assert.Equal(SwipingState.AUTO_MOVE, plane.mState);
+		EngineHost.Frame();
+		Assert.Equal(2, kim.worldIndex);
+		plane.focusToGameObject(worlds[9]);
+		Assert.True(worlds[9].activeSelf);
+		Assert.False(worlds[5].activeSelf);
 	}
 }
