@@ -40,7 +40,7 @@ public class FPPopupManager : MonoBehaviour
 	{
 		if (this.currentPopupSet != null && !this.PlayNext())
 		{
-			this.currentPopupSet.Completed();
+			this.currentPopupSet?.Completed();
 			this.currentPopupSet = null;
 		}
 	}
@@ -92,7 +92,9 @@ public class FPPopupManager : MonoBehaviour
 			this.currentPopupSet = this.popupSets.Pop();
 			if (this.currentPopupSet.popup == null)
 			{
-				// Skips sets with no popup. When the stack runs out, this returns false.
+				// Skips sets with no popup. When the stack runs out, no set is current and this
+				// returns false.
+				this.currentPopupSet = null;
 				return this.PlayNext();
 			}
 			if (this.currentPopupSet.param != null)

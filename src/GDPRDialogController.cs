@@ -190,9 +190,9 @@ public partial class GDPRDialogController : MonoBehaviour
 
     public void Update()
     {
-        // Layout adjustment runs every frame only on iPhone with the flag set; elsewhere it runs
-        // once, from Awake.
-        if (useSafeAreaOnIOS &&
+        // The passes armed by a size change run on every platform; only on iPhone with the flag
+        // set is the screen size also watched every frame.
+        if (adjustCountdown > 0 || useSafeAreaOnIOS &&
             Application.platform == RuntimePlatform.IPhonePlayer)
         {
             AdjustPositions();
@@ -233,12 +233,14 @@ public partial class GDPRDialogController : MonoBehaviour
             if (www.isNetworkError || www.isHttpError)
             {
                 Debug.Log(www.error);
+                www.Dispose();
                 break;
             }
 
             string responseString = System.Text.Encoding.UTF8.GetString(
                     www.downloadHandler.data, 0,
                     www.downloadHandler.data.Length);
+            www.Dispose();
             Debug.Log("Response from server: " + responseString);
             Dictionary<string, string> strings =
                     responseString.DeserializeJSONStringDictionary();
@@ -487,7 +489,7 @@ public partial class GDPRDialogController : MonoBehaviour
         Debug.Log("Opening learn more URL page...");
 
         // Open the privacy website
-        Application.OpenURL(learnMoreURL);
+        Application.OpenURL(learnMoreURL ?? url);
     }
 
     /// <summary>

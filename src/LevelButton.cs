@@ -42,9 +42,9 @@ public class LevelButton : RubberButton
         int actualLevelsUnlocked = PlayerData.instance.levelsUnlocked;
       
         bool isLevelBeingUnlocked = false;
-        // Only the level right after the unlocked count animates; any other open level just snaps
-        // the map to its end.
-        if ((actualLevelsUnlocked + 1) == levelNo) {
+        // Only the level that the unlocked count has just reached animates; any other open level
+        // just snaps the map to its end.
+        if (actualLevelsUnlocked == levelNo) {
             isLevelBeingUnlocked = true;
         }
         if (!isLevelBeingUnlocked) {

@@ -105,11 +105,11 @@ public class OptionsDialogController : GenericDialogController
     string name = button.name;
     if (name.Contains("OptionsDialogCloseButton"))
     {
-      // The close button unpauses only outside a level or while a cross-promotion ad shows;
-      // otherwise it just saves below.
+      // The close button always hides the dialog and unpauses a level; the previous screen comes
+      // back only outside a level or while a cross-promotion ad shows.
+      this.TriggerUnpause();
       if (!this.gameObject.GetComponent<ScreenController>().isInGame || AdManager.Get().isCrossPromotionAdShowing)
       {
-        this.TriggerUnpause();
         if ((UnityEngine.Object) UserInfomation.Get().prevScreenController != (UnityEngine.Object) null)
           UserInfomation.Get().prevScreenController.Show(true);
       }

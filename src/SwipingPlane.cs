@@ -127,10 +127,10 @@ public class SwipingPlane : PassThroughPlane
 	// accordingly.
 	public void HandleNonTouchInput() //This is called by update so nothing gets triggered
 	{
-		// After the first mouse drag moves the pointer, this flag turns on, and from then on the
-		// mouse handlers skip their work.
+		// A mouse drag that moved the pointer marks the input as the mouse's, so the mouse handlers
+		// do their work.
 		if (v3Delta != Vector3.zero)
-			isHandlingTouchInput = true;
+			isHandlingTouchInput = false;
 		
 		GameObject fromTopItem;
 		GameObject fromBottomItem;
@@ -193,15 +193,15 @@ public class SwipingPlane : PassThroughPlane
 			
 			float angle = go.transform.localEulerAngles.y;
 
-			// 350 becomes 10 and 30 becomes -30. With the <= test, the item with the most negative
-			// value is kept, and on a tie the later item wins.
+			// 350 becomes 10 and 30 becomes -30. The item whose angle is nearest zero is kept, and
+			// on a tie the later item wins.
 			if(angle > 180.0f) 
 				angle = Mathf.Abs(angle - 360);
 			else if (Mathf.Approximately(angle, 180.0f) == false && angle < 180.0f && angle > 0)	
 				angle = -angle;
 			
 
-			if(angle <= min)
+			if(Mathf.Abs(angle) <= Mathf.Abs(min))
 			{
 				min = angle;
 				closestObject = go;

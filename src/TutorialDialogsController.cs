@@ -17,7 +17,8 @@ public class TutorialDialogsController : GenericDialogController
     this.pages = new ArrayList();
     this.pages.Add((object) "Tutorial 1");
     this.pages.Add((object) "Tutorial 2");
-    // The 1.5 s click guard counts from Awake and later from each Hide.
+    // The 1.5 s click guard counts from Awake and later from each click that opens it and each
+    // Hide.
     this.timeWhenShown = Time.time;
     this.mouseClickCount = 0;
   }
@@ -81,7 +82,10 @@ public class TutorialDialogsController : GenericDialogController
     // Clicking reopens the dialog only before any OnMouseUp click has been counted, at least 1.5 s
     // after the last hide.
     if (!this.isShowing && this.mouseClickCount == 0 && Input.GetMouseButtonUp(0) && (GenericButton.CanClick(this.gameObject) && (double) Time.time >= (double) this.timeWhenShown + 1.5))
+    {
       this.Show(true);
+      this.timeWhenShown = Time.time;
+    }
     // After one counted click, holding the mouse button also closes it.
     if (this.isShowing && (Input.GetMouseButtonUp(0) || this.mouseClickCount == 1 && Input.GetKey(KeyCode.Mouse0)) && ((double) Time.time >= (double) this.timeWhenShown + 0.05 && GenericButton.CanClick(this.gameObject)))
     {

@@ -160,24 +160,30 @@ public class DialogTests
 	}
 
 	[Fact]
-	public void OptionsDialog_Close_InLevel_UnpausesOnlyWhileCrossPromotionAdShows()
+	public void OptionsDialog_Close_InLevel_HidesAndUnpausesWithoutThePreviousScreen()
 	{
 		EngineHost.Reset();
 		var ads = Go("Ads").AddComponent<AdManager>();
+		var previous = Go("Menu").AddComponent<ScreenController>();
+		previous.Show(false, false);
+		UserInfomation.Get().prevScreenController = previous;
 		var dialog = Options(out _, out ScreenController screen);
 		screen.isInGame = true;
 		screen.PauseGamePlay();
 		dialog.Show(true, true);
 
 		dialog.HandleButtonClick(Btn("OptionsDialogCloseButton"));
-		Assert.True(dialog.isShowing);
-		Assert.True(screen.isPaused);
-
-		ads.isCrossPromotionAdShowing = true;
-		dialog.HandleButtonClick(Btn("OptionsDialogCloseButton"));
 		Assert.False(dialog.isShowing);
 		Assert.False(screen.isPaused);
 		Assert.Equal(1f, Time.timeScale);
+		Assert.False(previous.isShowing);
+
+		screen.PauseGamePlay();
+		dialog.Show(true, true);
+		ads.isCrossPromotionAdShowing = true;
+		dialog.HandleButtonClick(Btn("OptionsDialogCloseButton"));
+		Assert.False(dialog.isShowing || screen.isPaused);
+		Assert.True(previous.isShowing);
 	}
 
 	[Fact]

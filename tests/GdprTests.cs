@@ -236,18 +236,21 @@ public class GdprTests
 	}
 
 	[Fact]
-	public void AdjustsEveryFrameOnlyOnIPhoneWithSafeArea()
+	public void LaysOutAfterAwakeAndWatchesTheSizeOnlyOnIPhoneWithSafeArea()
 	{
 		EngineHost.Reset();
 		NoChoice();
-		GDPRDialogController c = Layout();
 		EngineHost.SetScreen(1000, 1000);
+		GDPRDialogController c = Layout();
 		EngineHost.RunFrames(3);
-		Assert.Null(c.GetComponent<CanvasScaler>());
+		Assert.Equal(0.5f, c.GetComponent<CanvasScaler>().matchWidthOrHeight);
+		EngineHost.SetScreen(2400, 1080);
+		EngineHost.RunFrames(3);
+		Assert.Equal(0.5f, c.GetComponent<CanvasScaler>().matchWidthOrHeight);
 		EngineHost.Platform = RuntimePlatform.IPhonePlayer;
 		c.useSafeAreaOnIOS = true;
 		EngineHost.RunFrames(3);
-		Assert.Equal(0.5f, c.GetComponent<CanvasScaler>().matchWidthOrHeight);
+		Assert.Equal(0.9f, c.GetComponent<CanvasScaler>().matchWidthOrHeight);
 	}
 
 	static void RunUntilAnswered(Func<bool> done)

@@ -50,6 +50,11 @@ public class PopupTests
 		Assert.True(last.isFinished && m.currentPopupSet == null);
 		EngineHost.Frame();
 		Assert.True(a == null && b == null && c == null);
+		// A set whose popup was destroyed is skipped and leaves no set current.
+		m.AddPopup(a, null, null);
+		FPPopup d = Popup<FPPopup>("d");
+		m.AddPopup(d, null, null);
+		Assert.True(d.gameObject.activeSelf);
 	}
 
 	[Fact]

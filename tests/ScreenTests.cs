@@ -147,6 +147,10 @@ public class ScreenTests
 		Assert.Equal(Vector3.zero, tutorial.transform.localScale);
 		EngineHost.PressMouseButton(0);
 		EngineHost.ReleaseMouseButton(0);
+		EngineHost.RunSeconds(0.1f);
+		Assert.NotEqual(Vector3.zero, tutorial.transform.localScale);
+		EngineHost.PressMouseButton(0);
+		EngineHost.ReleaseMouseButton(0);
 		EngineHost.Frame();
 		Assert.Equal(1, PlayerPrefs.GetInt("Watcher.TutorialDialog.True.Click"));
 		Assert.Equal(Vector3.zero, tutorial.transform.localScale);

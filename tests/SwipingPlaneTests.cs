@@ -79,11 +79,11 @@ public class SwipingPlaneTests
 		var grow = button.gameObject.AddComponent<TweenScale>();
 		grow.enabled = false;
 		button.unlockParticle = Child("Fx", button.gameObject).AddComponent<ParticleSystem>();
-		button.levelNo = 5;
-		button.isLocked = true;
+		button.levelNo = 4;
+		Child("b3", root).AddComponent<LevelButton>().levelNo = 3;
 		root.SetActive(true);
 
-		button.PlayUnlockSequence();
+		Assert.Equal(1f, main.mapScrollRect.horizontalNormalizedPosition);
 		Assert.True(grow.enabled);
 		Assert.True(button.unlockParticle.isPlaying);
 		Assert.False(main.mapScrollRect.enabled);
@@ -93,11 +93,6 @@ public class SwipingPlaneTests
 		Assert.Equal(1f, fade.to);
 		Assert.True(fade.enabled);
 		Assert.True(main.mapScrollRect.enabled);
-
-		button.levelNo = 3;
-		main.mapScrollRect.horizontalNormalizedPosition = 0f;
-		button.PlayUnlockSequence();
-		Assert.Equal(1f, main.mapScrollRect.horizontalNormalizedPosition);
 	}
 
 	[Fact]
@@ -168,20 +163,20 @@ public class SwipingPlaneTests
 		plane.SendMessage("OnMouseUp");
 		Assert.Equal(1f, plane.x, 3);
 		EngineHost.Frame();
-		Assert.True(plane.isHandlingTouchInput);
+		EngineHost.MousePosition = new Vector3(100, 0, 0);
 		plane.SendMessage("OnMouseDrag");
-		Assert.Equal(1f, plane.x, 3);
+		Assert.Equal(2f, plane.x, 3);
 
 		float[] angles = { 30, 350, 90 };
 		for (int i = 0; i < 3; i++)
 			plane.gameObjectsArrayList[i].transform.localEulerAngles = new Vector3(0, angles[i], 0);
 		plane.focusToGameObject(plane.gameObjectsArrayList[1]);
-		Assert.Equal(-260f, plane.targetLerpX, 2);
-		Assert.Equal(261f, plane.diffLerp, 2);
+		Assert.Equal(-340f, plane.targetLerpX, 2);
+		Assert.Equal(342f, plane.diffLerp, 2);
 		Assert.InRange(plane.previousX, 50, 79);
 		Assert.Same(plane.gameObjectsArrayList[1], plane.focusedGameObject);
 		EngineHost.RunSeconds(1f);
-		Assert.Equal(-260f, plane.x, 2);
+		Assert.Equal(-340f, plane.x, 2);
 	}
 
 	[Fact]
