@@ -105,14 +105,12 @@ public static class GameEventManager
 		}
 		else
 		{
-			// An object that was never registered is only logged. The empty check below still runs
-			// for it.
+			// An object that is not waited for (never registered, or already started) is only logged.
 			Debug.Log("GameEventManager.monoStartedEventObjectsToWaitFor.Contains(myGameObject) == false");
+			return;
 		}
 		Debug.Log(GameEventManager.monoStartedEventObjectsToWaitFor.Count);
-		// This fires whenever the list is empty after a trigger, not just once. Example: register
-		// A and B. Triggering A leaves 1. Triggering B leaves 0 and fires. Triggering an
-		// unregistered C leaves 0 and fires again.
+		// This fires when the last object waited for starts.
 		if (GameEventManager.monoStartedEventObjectsToWaitFor.Count == 0)
 		{
 			if (GameEventManager.MonoAllObjectWaitingHadBeenStarted != null)

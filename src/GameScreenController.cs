@@ -153,6 +153,8 @@ public class GameScreenController : ScreenController
 	/// strings, so duplicate names are removed one at a time.
 	/// </summary>
 	public void OnMonoStartedEvent(GameObject myGameObject) {
+		if (!monoStartedEventObjectNamesToWaitFor.Contains(myGameObject.name))
+			return;
 		monoStartedEventObjectNamesToWaitFor.Remove(myGameObject.name);
 		if (monoStartedEventObjectNamesToWaitFor.Count <= 0) {
 			OnMonoAllObjectWaitingHadBeenStarted(myGameObject);
@@ -169,14 +171,14 @@ public class GameScreenController : ScreenController
 		base.Awake();
 
 
-		// Collects names of all objects that carry a StartedEvent, including inactive ones; if
+		// Collects names of the active objects that carry a StartedEvent, as only those start; if
 		// none exist, the game pauses immediately.
 		monoStartedEventObjectNamesToWaitFor = new ArrayList();
 		GameObject[] allMonoBehaviours = Resources.FindObjectsOfTypeAll<GameObject>();
-		StartedEvent[] allStartedEventBehaviours = Resources.FindObjectsOfTypeAll<StartedEvent>();
+		StartedEvent[] allStartedEventBehaviours = FindObjectsOfType<StartedEvent>();
 		foreach(GameObject currentMonoGameObject in allMonoBehaviours) {
 			foreach(StartedEvent currentStartedEventBehaviour in allStartedEventBehaviours) {
-				if (currentMonoGameObject.name == currentStartedEventBehaviour.gameObject.name) {
+				if (currentMonoGameObject == currentStartedEventBehaviour.gameObject) {
 					monoStartedEventObjectNamesToWaitFor.Add(currentMonoGameObject.name);
 					break;
 				}

@@ -25,8 +25,8 @@ public class GameWinPanel : MonoBehaviour, ReviewHandlerListener
 	}
 
 	/// <summary>
-	/// The best-score and best-time fields end up as the minimum including this run. A value of 0
-	/// is shown as "-".
+	/// The best-score and best-time fields keep the previous best, which the counting compares this
+	/// run with. A value of 0 is shown as "-".
 	/// </summary>
 	public void Show(int levelNumber, int score, int bestScore, float timeInSeconds, float bestTimeInSeconds)
 	{
@@ -35,12 +35,12 @@ public class GameWinPanel : MonoBehaviour, ReviewHandlerListener
 		this.levelNumber = levelNumber;
 		base.transform.Find("Panel").gameObject.SetActive(true);
 		bool flag = false;
+		this.bestScore = bestScore;
 		if (score < bestScore)
 		{
 			bestScore = score;
 			flag = true;
 		}
-		this.bestScore = bestScore;
 		if (flag)
 		{
 			if (score == 0)
@@ -79,12 +79,12 @@ public class GameWinPanel : MonoBehaviour, ReviewHandlerListener
 			this.scoreText.fontSize = 46;
 		}
 		bool flag3 = false;
+		this.bestTimeInSeconds = bestTimeInSeconds;
 		if (timeInSeconds < bestTimeInSeconds)
 		{
 			flag3 = true;
 			bestTimeInSeconds = timeInSeconds;
 		}
-		this.bestTimeInSeconds = bestTimeInSeconds;
 		if (flag3)
 		{
 			this.timeText.text = BPUtils.SecondsToString((int)timeInSeconds);
@@ -233,7 +233,7 @@ public class GameWinPanel : MonoBehaviour, ReviewHandlerListener
 			// a score of 90, step 1 shows 3 and step 29 shows 87.
 			for (int i = 1; i <= Mathf.Min(this.score, 30); i++)
 			{
-				if (i == 30 || i % 10 == 0)
+				if (i == 30)
 				{
 					this.scoreText.text = this.score.ToString();
 				}

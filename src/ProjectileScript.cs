@@ -24,6 +24,6 @@ public class ProjectileScript : MonoBehaviour {
     void OnCollisionEnter (Collision hit) {
 
         // Rotates the burst so its up axis follows the first contact's normal.
-        impactParticle = Instantiate (impactParticle, transform.position, Quaternion.FromToRotation (Vector3.up, hit.contacts[0].normal)) as GameObject;
+        Instantiate (impactParticle, transform.position, Quaternion.FromToRotation (Vector3.up, hit.contacts[0].normal));
     }
 }

@@ -21,22 +21,25 @@ public class TimeCountingText : CountingText {
 		this.suffix = suffix;
 		this.prefix = prefix;
 
-		// A target of 0 shows a zeroed clock. Otherwise the target is shown divided by 100, so
-		// 12345 shows as "123.45", and prefix is not used here.
+		// A target of 0 shows a zeroed clock. Otherwise the clock counts from initial to target
+		// over timeInSeconds, and prefix is not used here.
 		if (target == 0)
 			this.tweenContent.text = "00:00:00" + suffix;
-		else
-			this.tweenContent.text = ((float)target/100).ToString("F2") + suffix;
+		else {
+			this.countingTimeInSeconds = timeInSeconds;
+			this.currentValue = (int)initial;
+			this.CountTo((int)target);
+		}
 	}
 	
 	protected override void onTweenCompleteCallBack () {
 		GameObject targetShareIconNoneGO = GameObject.Find("TargetShareIconNone");
 		// Target share icon is not shown if player is not qualified.
 		if (targetShareIconNoneGO != null) {
-			GameObject targetShareIconGO = GameObject.Find("TargetShareIcon");
+			GameObject targetShareIconGO = targetShareIconNoneGO.transform.parent.Find("TargetShareIcon").gameObject;
 			
-			// Assumes TargetShareIcon exists whenever TargetShareIconNone is found, and Find only
-			// sees active objects.
+			// TargetShareIcon stays inactive until here and GameObject.Find only sees active
+			// objects, so it is looked up beside TargetShareIconNone.
 			GenericButton buttonScript = targetShareIconGO.GetComponent<GenericButton>();
 			targetShareIconNoneGO.SetActive(false);
 			targetShareIconGO.SetActive(true);

@@ -184,8 +184,10 @@ public class LevelHudTests
 		Assert.Equal("Level completed!", gui.levelStatus.text);
 		Assert.Equal(3, varStorage.getInt("levelUnlocked"));
 		Assert.Equal(1, varStorage.getInt("levelComplete3"));
-		Assert.Equal(1, varStorage.getInt("starsCompleted3"));
-		Assert.Equal(Color.white, gui.starImgs[0].color);
+		Assert.Equal(2, varStorage.getInt("starsCompleted3"));
+		Assert.Equal("55/60", gui.scoreTextField.text);
+		Assert.Equal(Color.white, gui.starImgs[1].color);
+		Assert.Equal(Gray, gui.starImgs[2].color);
 		Assert.Equal(55, varStorage.getInt("coins"));
 		Assert.True(gui.GetComponent<NotificationPush>().scheduledTime > DateTime.Now.AddHours(23));
 		Assert.Contains(won, EngineHost.PlayedClips);
@@ -244,7 +246,7 @@ public class LevelHudTests
 	}
 
 	[Fact]
-	public void NextLevel_LastPickedAndLocked_GoesToLevelMenu()
+	public void NextLevel_LastPickedAndLocked_GoesToLevelMenu_OnceWonPlaysOn_AndAReplayKeepsProgress()
 	{
 		EngineHost.Reset();
 		var gui = Hud(2);
@@ -252,6 +254,17 @@ public class LevelHudTests
 		gui.NextLevelButton();
 		EngineHost.Frame();
 		Assert.Equal("LevelMenu", EngineHost.ActiveScene);
+		gui = Hud(2);
+		ApplicationModel.selectedLevelsToPlayNow = new List<string> { "Level3" };
+		gui.ShowGameWinScreen();
+		gui.NextLevelButton();
+		EngineHost.Frame();
+		Assert.Equal(("Level3", 3), (EngineHost.ActiveScene, ApplicationModel.selectedLevelNumber));
+		gui = Hud(0);
+		varStorage.setInt("starsCompleted1", 3);
+		gui.finalTimeInSeconds = 35f;
+		gui.ShowGameWinScreen();
+		Assert.Equal((3, 3), (varStorage.getInt("levelUnlocked"), varStorage.getInt("starsCompleted1")));
 	}
 
 	[Fact]

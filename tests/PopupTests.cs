@@ -167,7 +167,7 @@ public class PopupTests
 		GameEventManager.TriggerMonoStartedEvent(a);
 		GameEventManager.TriggerMonoStartedEvent(b);
 		GameEventManager.TriggerMonoStartedEvent(c);
-		Assert.Equal(new[] { "start", "win", "started A", "started B", "all B", "started C", "all C" }, raised);
+		Assert.Equal(new[] { "start", "win", "started A", "started B", "all B", "started C" }, raised);
 	}
 
 	[Fact]

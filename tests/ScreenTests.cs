@@ -77,23 +77,27 @@ public class ScreenTests
 	{
 		EngineHost.Reset();
 		var screen = GameScreen(out GameObject go);
-		var car = Go("Car");
-		car.SetActive(false);
-		car.AddComponent<StartedEvent>();
-		var track = Go("Track");
-		track.SetActive(false);
-		track.AddComponent<StartedEvent>();
+		Go("Car").AddComponent<StartedEvent>();
+		Go("Car");
+		var track = Go("Track").AddComponent<StartedEvent>();
+		track.enabled = false;
+		// An inactive holder never starts, so it is not waited for.
+		var spare = Go("Spare");
+		spare.SetActive(false);
+		spare.AddComponent<StartedEvent>();
 		go.SetActive(true);
 		EngineHost.Frame();
 		Assert.Equal(1f, Time.timeScale);
 
-		car.SetActive(true);
-		EngineHost.Frame();
-		Assert.Equal(1f, Time.timeScale);
-		track.SetActive(true);
+		track.enabled = true;
 		EngineHost.Frame();
 		Assert.Equal(0f, Time.timeScale);
 		Assert.True(screen.unpauseButton.gameObject.activeSelf);
+		// One that starts later does not pause the game again.
+		screen.Unpause();
+		spare.SetActive(true);
+		EngineHost.Frame();
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]

@@ -216,6 +216,7 @@ public class ServicesTests
 		EngineHost.RunSeconds(4f);
 		Assert.Equal("20", panel.scoreText.text);
 		Assert.Equal("00:45", panel.timeText.text);
+		Assert.True(panel.newBestTimeText.GetComponent<LerpColor>().enabled && !panel.timeLabel.gameObject.activeSelf);
 		Assert.True(panel.buttonsContainer.activeSelf);
 		Assert.True(Vector3.Distance(Vector3.zero, panel.buttonsContainer.transform.localPosition) < 0.01f);
 		Assert.Equal(new[] { "ShowInterstitial" }, ads.calls);
@@ -234,6 +235,7 @@ public class ServicesTests
 		Assert.Equal(new[] { "25", "25", "Best", "01:10" }, new[] { panel.scoreText.text, panel.bestScoreText.text, panel.scoreLabel.text, panel.timeText.text });
 		Assert.False(panel.newBestScoreText.GetComponent<LerpColor>().enabled);
 		EngineHost.RunSeconds(6f);
+		Assert.Equal("01:20", panel.timeText.text);
 		Assert.Equal(new[] { "ShowInterstitialAd" }, admob.admobHandler.calls);
 	}
 

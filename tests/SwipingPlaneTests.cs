@@ -111,21 +111,23 @@ public class SwipingPlaneTests
 		plain.gameObject.AddComponent<Text>();
 		Child("TargetShareIconNone", root);
 		var icon = Child("TargetShareIcon", root).AddComponent<ShareButton>();
+		icon.gameObject.SetActive(false);
 		root.SetActive(true);
 
 		counter.StartCountingTime(0, 0, 1f, " s", "");
 		Assert.Equal("00:00:00 s", text.text);
-		counter.StartCountingTime(0, 4283, 1f, " s", "");
-		Assert.Equal("42.83 s", text.text);
-		counter.CountTo(4283);
+		counter.StartCountingTime(0, 4283, 2f, " s", "");
 		plain.prefix = "x";
 		plain.suffix = " s";
 		plain.CountTo(7);
+		EngineHost.RunSeconds(1f);
+		Assert.Equal("x7 s", plain.tweenContent.text);
+		Assert.StartsWith("00:21:", text.text);
 		EngineHost.RunSeconds(1.1f);
 		Assert.Equal("00:42:83 s", text.text);
-		Assert.Equal("x7 s", plain.tweenContent.text);
 		Assert.Null(GameObject.Find("TargetShareIconNone"));
 		EngineHost.RunSeconds(1f);
+		Assert.True(icon.gameObject.activeSelf);
 		Assert.Equal(Vector3.one, icon.transform.localScale);
 	}
 

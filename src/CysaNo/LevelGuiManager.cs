@@ -310,11 +310,11 @@ namespace CysaNo {
 
                 HideButton(optionsButton);
 
-                varStorage.setInt("levelUnlocked", ApplicationModel.selectedLevelNumber + 1);
+                varStorage.setInt("levelUnlocked", Mathf.Max(varStorage.getInt("levelUnlocked"), ApplicationModel.selectedLevelNumber + 1));
                 varStorage.setInt("levelComplete" + (ApplicationModel.selectedLevelNumber + 1).ToString(), 1);
 
                 //score/stars
-                int score = 0;
+                int score = FindObjectOfType<ScoreManager>().GetScore(newMin, newSec);
                 int stars = 1;
 
                 if (ApplicationModel.selectedLevelNumber > 11)
@@ -342,7 +342,7 @@ namespace CysaNo {
                 for (int i = 0; i < stars; i++)
                 {
                     starImgs[i].color = Color.white;
-                    varStorage.setInt("starsCompleted" + (ApplicationModel.selectedLevelNumber + 1), stars);
+                    varStorage.setInt("starsCompleted" + (ApplicationModel.selectedLevelNumber + 1), Mathf.Max(varStorage.getInt("starsCompleted" + (ApplicationModel.selectedLevelNumber + 1)), stars));
                 }
 
                 //Notification Push
@@ -494,7 +494,7 @@ namespace CysaNo {
                 if (!hasInvokedGameOverScreen)
                     ShowGameWinScreen();
 
-                varStorage.setInt("levelUnlocked", ApplicationModel.selectedLevelNumber + 1);
+                varStorage.setInt("levelUnlocked", Mathf.Max(varStorage.getInt("levelUnlocked"), ApplicationModel.selectedLevelNumber + 1));
                 varStorage.setInt("levelComplete" + (ApplicationModel.selectedLevelNumber + 1).ToString(), 1);
                 varStorage.setInt("levelSkip" + (ApplicationModel.selectedLevelNumber + 1).ToString(), 1);
             }
@@ -553,6 +553,7 @@ namespace CysaNo {
             AnimationEvent endFunc = new AnimationEvent();
             endFunc.time = theAnimator.runtimeAnimatorController.animationClips[0].length;
             endFunc.functionName = "WaitForAdScreenFadedIn";
+            endFunc.objectReferenceParameter = loadingScreen;
 
             theAnimator.runtimeAnimatorController.animationClips[0].AddEvent(endFunc);
         }
@@ -593,6 +594,7 @@ namespace CysaNo {
                 AnimationEvent endFunc = new AnimationEvent();
                 endFunc.time = theAnimator.runtimeAnimatorController.animationClips[1].length;
                 endFunc.functionName = "HideLoadingScreenAfterFadeOut";
+                endFunc.objectReferenceParameter = loadingScreen;
 
                 theAnimator.runtimeAnimatorController.animationClips[1].AddEvent(endFunc);
             }
@@ -781,7 +783,7 @@ namespace CysaNo {
         public bool IsNextLevelUnlocked()
         {
             var unlockedLevels = varStorage.getInt("levelUnlocked");
-            return unlockedLevels > (ApplicationModel.selectedLevelNumber);
+            return unlockedLevels >= (ApplicationModel.selectedLevelNumber);
         }
 
         public void ResumeBtn()

@@ -1,4 +1,4 @@
-// Stands in for UnityEngine.AnimationEvent: a function called by name at a time of a clip.
+// Stands in for UnityEngine.AnimationEvent: a function called by name at a time of a clip, with its object parameter.
 namespace UnityEngine
 {
 	public class AnimationEvent
@@ -6,5 +6,7 @@ namespace UnityEngine
 		public float time { get; set; }
 
 		public string functionName { get; set; }
+
+		public Object objectReferenceParameter { get; set; }
 	}
 }

@@ -62,7 +62,7 @@ namespace UnityEngine
 			{
 				if ((evt.time > from || first && evt.time == from) && evt.time <= to)
 				{
-					gameObject.SendMessage(evt.functionName, null);
+					gameObject.SendMessage(evt.functionName, evt.objectReferenceParameter);
 					if (stateName != playing)
 						return;
 				}
