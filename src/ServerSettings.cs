@@ -106,10 +106,12 @@ public class ServerSettings : MonoBehaviour
         if (request.isNetworkError || request.isHttpError)
         {
             Debug.Log("Error while saving score on server: " + request.error);
+            request.Dispose();
             yield break;
         }
 
         string data = request.downloadHandler.text;
+        request.Dispose();
         Debug.Log("Saved score; response: " + data);
 
         if (!int.TryParse(data, out int response))
@@ -156,10 +158,12 @@ public class ServerSettings : MonoBehaviour
         if (request.isNetworkError || request.isHttpError)
         {
             Debug.Log("Error while saving score in server: " + request.error);
+            request.Dispose();
             yield break;
         }
 
         string loadedScore = request.downloadHandler.text;
+        request.Dispose();
 
         int loadedScoreInt;
 
@@ -191,10 +195,12 @@ public class ServerSettings : MonoBehaviour
         if (www.isNetworkError || www.isHttpError)
         {
             Debug.Log("Error requesting server settings: " + www.error);
+            www.Dispose();
             yield break;
         }
 
         string data = www.downloadHandler.text;
+        www.Dispose();
         Debug.Log("Server settings: " + data);
 
         JsonUtility.FromJsonOverwrite(data, _instance);

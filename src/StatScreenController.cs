@@ -168,8 +168,10 @@ public class StatScreenController : ScreenController
 		switch (button.buttonType)
 		{
 			case GenericButton.Type.GENERIC_REFRESH: // The refresh button.. refresh the stats.. 
-				// Unlike Start, the refresh button does not stop a fetch already running, so two
-				// requests can run at once.
+				if (getStatCoroutine != null)
+				{
+					StopCoroutine(getStatCoroutine);
+				}
 				getStatCoroutine = StartCoroutine(GetStats(MenuManager.getSelectedLevel()));
 				break;
 			case GenericButton.Type.GENERIC_ADD_SCORE: // this has to be removed.. at release.
@@ -225,11 +227,11 @@ public class StatScreenController : ScreenController
 		UnityWebRequest www = UnityWebRequest.Get(configuredUrl);
 		yield return www.SendWebRequest();
 
-		// On failure the request is not disposed, and the loaded-state steps after the grid are
-		// skipped.
+		// On failure the loaded-state steps after the grid are skipped.
 		if (www.isNetworkError || www.isHttpError)
 		{
 			ShowError(LocalizationManager.GetTermTranslation("check_internet") + " (code: " + www.responseCode + ")", LocalizationManager.GetTermTranslation("check_internet_message"));
+			www.Dispose();
 			yield break;
 		}
 
@@ -263,12 +265,10 @@ public class StatScreenController : ScreenController
 
 		// Add the player rank and score.
 		var yourRankText = yourRankTextField.GetComponent<Text>();
-		// SimpleJSON's ToString on a string node keeps its JSON quotes, so a string rank shows as
-		// "5" with quote marks.
-		yourRankText.text = node["my"]["rank"].ToString();
+		yourRankText.text = node["my"]["rank"].Value;
 
 		var yourScoreText = yourScoreTextField.GetComponent<Text>();
-		yourScoreText.text = node["my"]["score"].ToString();
+		yourScoreText.text = node["my"]["score"].Value;
 
 		//top 10
 		var topTenPanel = transform.Find("Your Stat/Panel/Top")?.gameObject;
@@ -279,13 +279,13 @@ public class StatScreenController : ScreenController
 		
 		for (var i = 0; i < node["top"].Count; i++)
 		{
-			var userName = node["top"][i]["user_name"].ToString();
+			var userName = node["top"][i]["user_name"].Value;
 			
 			// The score must be a plain integer string; int.Parse throws on anything else and ends
 			// the coroutine before OnStatLoaded.
 			var score = int.Parse(node["top"][i]["score"]);
-			var country = node["top"][i]["country"].ToString();
-			var socialName = node["top"][i]["socialUserName"].ToString();
+			var country = node["top"][i]["country"].Value;
+			var socialName = node["top"][i]["socialUserName"].Value;
 			
 			Score top = new Score(userName, score,
 				OtherUtils.GetCountryName(country),

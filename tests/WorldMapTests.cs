@@ -325,7 +325,7 @@ public class WorldMapTests
 		EngineHost.Reset();
 		ModeMenuController.selectedMode = 1;
 		MenuManager.setSelectedLevel(3);
-		using var server = new LocalHttpServer(_ => (200, "{\"my\":{\"rank\":5,\"score\":1200},\"top\":[{\"user_name\":\"ann\",\"score\":\"3000\",\"country\":\"DE\"}]}"));
+		using var server = new LocalHttpServer(_ => (200, "{\"my\":{\"rank\":\"5\",\"score\":1200},\"top\":[{\"user_name\":\"ann\",\"score\":\"3000\",\"country\":\"DE\"}]}"));
 		var stat = StatScreen(server.BaseUrl, 1);
 		EngineHost.Frame();
 		Assert.Equal(120f, Timer3D.SpawnInitialTime);
@@ -334,7 +334,7 @@ public class WorldMapTests
 		Assert.Equal("/stats?level=3&mode=1&country=en&bundleid=com.DefaultCompany.Game", server.Requests[0]);
 		Assert.Equal(new[] { "5", "1200" }, new[] { stat.yourRankTextField.text, stat.yourScoreTextField.text });
 		var row = stat.GetComponentInChildren<RankPanel>();
-		Assert.Equal(new[] { "\"ann\"", "3000", "Germany" }, new[] { row.nameText.text, row.scoreText.text, row.countryText.text });
+		Assert.Equal(new[] { "ann", "3000", "Germany" }, new[] { row.nameText.text, row.scoreText.text, row.countryText.text });
 	}
 
 	[Fact]
