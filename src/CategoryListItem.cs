@@ -40,19 +40,19 @@ public class CategoryListItem : MonoBehaviour
 	public void UpdateDescriptionText(int numberOfLevels, int totalCompletedLevels)
 	{
 		// Truncated percentage: 2 of 3 levels gives 66.
-		int num = (int)((float)totalCompletedLevels * 100f / (float)numberOfLevels);
+		int completedPercent = (int)((float)totalCompletedLevels * 100f / (float)numberOfLevels);
 		string text = this.description;
 		// Keeps the text up to the last colon, so "Levels: 10%" becomes "Levels: 66%".
-		int num2 = text.LastIndexOf(":");
-		if (num2 >= 0)
+		int lastColonIndex = text.LastIndexOf(":");
+		if (lastColonIndex >= 0)
 		{
-			text = text.Substring(0, num2 + 1);
+			text = text.Substring(0, lastColonIndex + 1);
 		}
 		text = string.Concat(new string[]
 		{
 			text,
 			" ",
-			num.ToString(),
+			completedPercent.ToString(),
 			"%"
 		});
 		this.infoText.text = text;
