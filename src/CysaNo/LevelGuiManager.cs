@@ -222,10 +222,10 @@ namespace CysaNo {
         {
             if (button != optionsButton)
             {
-                Color color1 = button.GetComponent<Image>().color;
-                color1.a = 0.35f;
+                Color color = button.GetComponent<Image>().color;
+                color.a = 0.35f;
 
-                button.GetComponent<Image>().color = color1;
+                button.GetComponent<Image>().color = color;
 
                 if (button.GetComponent<Button>() != null)
                     button.GetComponent<Button>().interactable = false;
