@@ -13,7 +13,7 @@ public class BrowserOpener : MonoBehaviour {
     public void OnButtonClicked() {
 
         // Every click opens another popup.
-        var handle = Popup.ShowWebView(pageToOpen);
+        Popup.ShowWebView(pageToOpen);
     }
 
     public void OnClearCacheClicked() {
