@@ -202,8 +202,8 @@ public partial class GameServicesManager : MonoBehaviour
 		{
 			return;
 		}
-		bool flag = false;
-		// flag is set when the current AppManager.GameID is not in this list. Listed IDs get the
+		bool isUnlistedGame = false;
+		// isUnlistedGame is set when the current AppManager.GameID is not in this list. Listed IDs get the
 		// leaderboard hint; all others get the privacy confirmation instead.
 		if (!new[]
 		{
@@ -217,9 +217,9 @@ public partial class GameServicesManager : MonoBehaviour
 			"APP1325", "APP1326", "APP1327"
 		}.Contains(AppManager.GameID))
 		{
-			flag = true;
+			isUnlistedGame = true;
 		}
-		if (!flag)
+		if (!isUnlistedGame)
 		{
 			PopupManager.Instance?.OpenTutorialPopup(DataManager.Instance.Language.Get("INSTRUCTION_HINT_LEADERBOARD"), UnityEngine.Object.FindObjectOfType<SessionController>().transform, "InstructionHint");
 			// Pushed right after the popup opens, so the back button is routed to PopupBackPressed
