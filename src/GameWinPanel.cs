@@ -34,14 +34,14 @@ public class GameWinPanel : MonoBehaviour, ReviewHandlerListener
 		this.timeInSeconds = timeInSeconds;
 		this.levelNumber = levelNumber;
 		base.transform.Find("Panel").gameObject.SetActive(true);
-		bool flag = false;
+		bool isNewBestScore = false;
 		this.bestScore = bestScore;
 		if (score < bestScore)
 		{
 			bestScore = score;
-			flag = true;
+			isNewBestScore = true;
 		}
-		if (flag)
+		if (isNewBestScore)
 		{
 			if (score == 0)
 			{
@@ -55,7 +55,7 @@ public class GameWinPanel : MonoBehaviour, ReviewHandlerListener
 			this.scoreLabel.color = new Color(0.91764706f, 0.6862745f, 0f);
 			this.scoreLabel.rectTransform.sizeDelta = new Vector2(150f, 46f);
 			LerpColor lerpColor = this.newBestScoreText.gameObject.GetComponent<LerpColor>();
-			lerpColor.enabled = (flag && score > 0);
+			lerpColor.enabled = (isNewBestScore && score > 0);
 			this.bestScoreText.transform.gameObject.SetActive(true);
 			this.bestScoreText.text = this.scoreText.text;
 			this.scoreText.fontSize = 46;
@@ -78,14 +78,14 @@ public class GameWinPanel : MonoBehaviour, ReviewHandlerListener
 			this.scoreLabel.rectTransform.sizeDelta = new Vector2(150f, 46f);
 			this.scoreText.fontSize = 46;
 		}
-		bool flag3 = false;
+		bool isNewBestTime = false;
 		this.bestTimeInSeconds = bestTimeInSeconds;
 		if (timeInSeconds < bestTimeInSeconds)
 		{
-			flag3 = true;
+			isNewBestTime = true;
 			bestTimeInSeconds = timeInSeconds;
 		}
-		if (flag3)
+		if (isNewBestTime)
 		{
 			this.timeText.text = BPUtils.SecondsToString((int)timeInSeconds);
 			this.timeLabel.text = LeanLocalization.GetTranslationText("GameWinPanel_TimeLabel_New");
@@ -119,19 +119,19 @@ public class GameWinPanel : MonoBehaviour, ReviewHandlerListener
 	/// </summary>
 	public bool ShouldPromptForReview()
 	{
-		bool flag = false;
+		bool shouldPrompt = false;
 		if (GooglePlayReviewWrapper.Instance)
 		{
-			int @int = PlayerPrefs.GetInt("showingReviewPopupLevel", -1);
-			if (@int >= 0)
+			int reviewPopupLevel = PlayerPrefs.GetInt("showingReviewPopupLevel", -1);
+			if (reviewPopupLevel >= 0)
 			{
 				// A stored level of 2 forces numOfWins to 2, which selects the first-time review
 				// request in ShowButtonsOrRequestReview.
-				if (@int == 2)
+				if (reviewPopupLevel == 2)
 				{
 					this.numOfWins = 2;
 				}
-				flag = (@int == this.levelNumber);
+				shouldPrompt = (reviewPopupLevel == this.levelNumber);
 			}
 			else
 			{
@@ -169,12 +169,12 @@ public class GameWinPanel : MonoBehaviour, ReviewHandlerListener
 				// prompt.
 				if (this.levelNumber + 1 >= this.numOfWins * LocalizationManager.Instance.numOfLevelsForReview)
 				{
-					flag = true;
+					shouldPrompt = true;
 					PlayerPrefs.SetInt("showingReviewPopupLevel", this.levelNumber);
 				}
 			}
 		}
-		return flag;
+		return shouldPrompt;
 	}
 
 	/// <summary>
@@ -224,10 +224,10 @@ public class GameWinPanel : MonoBehaviour, ReviewHandlerListener
 		}
 		else
 		{
-			AudioClip[] array = this.countingSounds;
+			AudioClip[] sounds = this.countingSounds;
 			if (this.useAltSounds)
 			{
-				array = this.countingSoundsAlt;
+				sounds = this.countingSoundsAlt;
 			}
 			// Counts in at most 30 steps of 0.05 s. Step i shows score * i / steps, rounded: with
 			// a score of 90, step 1 shows 3 and step 29 shows 87.
@@ -241,13 +241,13 @@ public class GameWinPanel : MonoBehaviour, ReviewHandlerListener
 				{
 					this.scoreText.text = Mathf.RoundToInt((float)this.score * ((float)i / (float)Mathf.Min(this.score, 30))).ToString();
 				}
-				// The last array.Length steps play the clips in order: with 30 steps and 5 clips,
+				// The last sounds.Length steps play the clips in order: with 30 steps and 5 clips,
 				// steps 26 to 30 play clips 0 to 4. With fewer steps than clips, only the tail of
 				// the array plays.
-				if (i > Mathf.Min(this.score, 30) - array.Length)
+				if (i > Mathf.Min(this.score, 30) - sounds.Length)
 				{
 					countingSoundSource.pitch = UnityEngine.Random.Range(0.9f, 1.1f);
-					countingSoundSource.PlayOneShot(array[i - (Mathf.Min(this.score, 30) - array.Length) - 1]);
+					countingSoundSource.PlayOneShot(sounds[i - (Mathf.Min(this.score, 30) - sounds.Length) - 1]);
 				}
 				yield return new WaitForSeconds(0.05f);
 			}
@@ -280,7 +280,7 @@ public class GameWinPanel : MonoBehaviour, ReviewHandlerListener
 		}
 		else
 		{
-			AudioClip[] array = this.useAltSounds ? this.countingSoundsAlt : this.countingSounds;
+			AudioClip[] sounds = this.useAltSounds ? this.countingSoundsAlt : this.countingSounds;
 			// Counts up to seconds from at most 30 below it, so 31 frames at most: 45 s runs
 			// from 15 to 45.
 			for (int j = Mathf.Max(0, seconds - 30); j <= seconds; j++)
@@ -298,12 +298,12 @@ public class GameWinPanel : MonoBehaviour, ReviewHandlerListener
 						Mathf.Max(0, Mathf.RoundToInt(seconds - (seconds - j) * (1 - minutes / seconds))).ToString("00")
 					});
 				}
-				// The final array.Length frames play the clips in order: with 45 s and 3 clips,
+				// The final sounds.Length frames play the clips in order: with 45 s and 3 clips,
 				// frames 43, 44 and 45 play clips 0, 1 and 2.
-				if (j > seconds - array.Length)
+				if (j > seconds - sounds.Length)
 				{
 					countingSoundSource.pitch = UnityEngine.Random.Range(0.9f, 1.1f);
-					countingSoundSource.PlayOneShot(array[j - (seconds - array.Length) - 1]);
+					countingSoundSource.PlayOneShot(sounds[j - (seconds - sounds.Length) - 1]);
 				}
 				yield return new WaitForSeconds(0.05f);
 			}
