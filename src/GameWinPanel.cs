@@ -54,8 +54,7 @@ public class GameWinPanel : MonoBehaviour, ReviewHandlerListener
 			this.scoreLabel.text = LeanLocalization.GetTranslationText("GameWinPanel_ScoreLabel_New");
 			this.scoreLabel.color = new Color(0.91764706f, 0.6862745f, 0f);
 			this.scoreLabel.rectTransform.sizeDelta = new Vector2(150f, 46f);
-			LerpColor lerpColor = this.newBestScoreText.gameObject.GetComponent<LerpColor>();
-			lerpColor.enabled = (isNewBestScore && score > 0);
+			this.newBestScoreText.gameObject.GetComponent<LerpColor>().enabled = (isNewBestScore && score > 0);
 			this.bestScoreText.transform.gameObject.SetActive(true);
 			this.bestScoreText.text = this.scoreText.text;
 			this.scoreText.fontSize = 46;
