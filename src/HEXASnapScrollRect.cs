@@ -28,9 +28,7 @@ public class HEXASnapScrollRect : SnapScrollRect
 
 	public override int GetNumberOfLevels()
 	{
-		int num;
-		num = default(int);
-		return num;
+		return default(int);
 	}
 
 	protected override void Update()
@@ -55,9 +53,7 @@ public class HEXASnapScrollRect : SnapScrollRect
 
 	public override int GetNumberOfAdditionalPages()
 	{
-		int num;
-		num = default(int);
-		return num;
+		return default(int);
 	}
 
 	public override void SetupAdditionalPages()
