@@ -70,7 +70,7 @@ public partial class GDPRDialogController : MonoBehaviour
             GameObject dialogPrefab =
                     Resources.Load<GameObject>("GDPRDialog/GDPRDialogPrefab");
             GameObject dialogObject =
-                    (GameObject) GameObject.Instantiate(dialogPrefab);
+                    GameObject.Instantiate(dialogPrefab);
             instance = dialogObject.GetComponent<GDPRDialogController>();
 
             instance.alwaysShow = alwaysShow;
