@@ -42,7 +42,7 @@ public partial class DropObject : MonoBehaviour
         // Spawn position comes from displaceObjects, not from DropLocation, which supplies only
         // rotation and the force point.
         Vector2 mousePoint = displaceObjects ();
-        GameObject intantObj = Instantiate (Objects [obj], mousePoint, DropLocation.transform.rotation) as GameObject;
+        GameObject intantObj = Instantiate (Objects [obj], mousePoint, DropLocation.transform.rotation);
         // Each prefab must carry a Rigidbody2D or the force call below throws.
         Rigidbody2D rb2d = intantObj.GetComponent<Rigidbody2D> ();
         // The horizontal push is always 1000, applied at DropLocation's position rather than the
@@ -57,7 +57,7 @@ public partial class DropObject : MonoBehaviour
                 if (GUI.Button (new Rect (100, 100, 150, 50), "Circle Enemy"))
                 {
                     Vector2 mousePoint = displaceObjects ();
-                    GameObject intantObj = Instantiate (Objects [0], mousePoint, DropLocation.transform.rotation) as GameObject;
+                    GameObject intantObj = Instantiate (Objects [0], mousePoint, DropLocation.transform.rotation);
                     Rigidbody2D rb2d = intantObj.GetComponent<Rigidbody2D> ();
                     rb2d.AddForceAtPosition (new Vector2 (1000.0f, Random.Range (-RandomForce, RandomForce)), new Vector2 (DropLocation.transform.position.x, DropLocation.transform.position.y));
 
@@ -65,7 +65,7 @@ public partial class DropObject : MonoBehaviour
                 if (GUI.Button (new Rect (260, 100, 150, 50), "Player Walk"))
                 {
                     Vector2 mousePoint = displaceObjects ();
-                    GameObject intantObj = Instantiate (Objects [1], mousePoint, DropLocation.transform.rotation) as GameObject;
+                    GameObject intantObj = Instantiate (Objects [1], mousePoint, DropLocation.transform.rotation);
                     Rigidbody2D rb2d = intantObj.GetComponent<Rigidbody2D> ();
                     rb2d.AddForceAtPosition (new Vector2 (1000.0f, Random.Range (-RandomForce, RandomForce)), new Vector2 (DropLocation.transform.position.x, DropLocation.transform.position.y));
 
@@ -73,7 +73,7 @@ public partial class DropObject : MonoBehaviour
                 if (GUI.Button (new Rect (100, 160, 150, 50), "Star Heart"))
                 {
                     Vector2 mousePoint = displaceObjects ();
-                    GameObject intantObj = Instantiate (Objects [2], mousePoint, DropLocation.transform.rotation) as GameObject;
+                    GameObject intantObj = Instantiate (Objects [2], mousePoint, DropLocation.transform.rotation);
                     Rigidbody2D rb2d = intantObj.GetComponent<Rigidbody2D> ();
                     rb2d.AddForceAtPosition (new Vector2 (1000.0f, Random.Range (-RandomForce, RandomForce)), new Vector2 (DropLocation.transform.position.x, DropLocation.transform.position.y));
 
@@ -81,7 +81,7 @@ public partial class DropObject : MonoBehaviour
                 if (GUI.Button (new Rect (260, 160, 150, 50), "Puke"))
                 {
                     Vector2 mousePoint = displaceObjects ();
-                    GameObject intantObj = Instantiate (Objects [3], mousePoint, DropLocation.transform.rotation) as GameObject;
+                    GameObject intantObj = Instantiate (Objects [3], mousePoint, DropLocation.transform.rotation);
                     Rigidbody2D rb2d = intantObj.GetComponent<Rigidbody2D> ();
                     rb2d.AddForceAtPosition (new Vector2 (1000.0f, Random.Range (-RandomForce, RandomForce)), new Vector2 (DropLocation.transform.position.x, DropLocation.transform.position.y));
 
