@@ -37,12 +37,12 @@ public partial class DropObject : MonoBehaviour
 
 
     }
-    void drop(int obj)
+    void drop(int index)
     {
         // Spawn position comes from displaceObjects, not from DropLocation, which supplies only
         // rotation and the force point.
         Vector2 mousePoint = displaceObjects ();
-        GameObject intantObj = Instantiate (Objects [obj], mousePoint, DropLocation.transform.rotation);
+        GameObject intantObj = Instantiate (Objects [index], mousePoint, DropLocation.transform.rotation);
         // Each prefab must carry a Rigidbody2D or the force call below throws.
         Rigidbody2D rb2d = intantObj.GetComponent<Rigidbody2D> ();
         // The horizontal push is always 1000, applied at DropLocation's position rather than the
