@@ -102,28 +102,28 @@ public class GameScreenController : ScreenController
 	/// </summary>
 	public override void AdjustPositions() {
         base.AdjustPositions();
-		ArrayList flingBarCandidates = new ArrayList();
+		ArrayList children = new ArrayList();
 		{
 			int numberOfChildren = pausedText.transform.childCount;
-			for(int flingBarSliceIndex = 0; flingBarSliceIndex < numberOfChildren; ++flingBarSliceIndex) {
-				flingBarCandidates.Add(pausedText.transform.GetChild(flingBarSliceIndex).gameObject);
+			for(int childIndex = 0; childIndex < numberOfChildren; ++childIndex) {
+				children.Add(pausedText.transform.GetChild(childIndex).gameObject);
 			}
 
-			foreach (GameObject flingBarCandidate in flingBarCandidates) {
-				flingBarCandidate.transform.parent = null;
+			foreach (GameObject child in children) {
+				child.transform.parent = null;
 			}
 
 			Transform transformToUse = (DeviceDetection.isiPhone() ? iPhoneTransform : iPadTransform);
 			float heightOfOriginal = GGUtil.GetRenderer(transformToUse.gameObject).bounds.size.z;
-			float heightOfChildren = GGUtil.GetRenderer(pausedText).bounds.size.y;
+			float heightOfPausedText = GGUtil.GetRenderer(pausedText).bounds.size.y;
 			// Places the paused text 60.25% up the reference renderer's depth, lowered by half its
 			// own height so it is centred on that point.
-			pausedText.transform.position = new Vector3(transformToUse.position.x, transformToUse.position.y + (heightOfOriginal * 0.6025f) - (heightOfChildren / 2.0f), transformToUse.position.z);
+			pausedText.transform.position = new Vector3(transformToUse.position.x, transformToUse.position.y + (heightOfOriginal * 0.6025f) - (heightOfPausedText / 2.0f), transformToUse.position.z);
 			pausedText.transform.localScale = transformToUse.localScale;
 
-			foreach (GameObject flingBarCandidate in flingBarCandidates) {
-				flingBarCandidate.transform.parent = pausedText.transform;
-				flingBarCandidate.transform.localScale = Vector3.one;
+			foreach (GameObject child in children) {
+				child.transform.parent = pausedText.transform;
+				child.transform.localScale = Vector3.one;
 			}
 			PositionGameObject(unpauseButton.gameObject, 0.019636f, 0.97f);
 		}
@@ -174,9 +174,9 @@ public class GameScreenController : ScreenController
 		// Collects names of the active objects that carry a StartedEvent, as only those start; if
 		// none exist, the game pauses immediately.
 		monoStartedEventObjectNamesToWaitFor = new ArrayList();
-		GameObject[] allMonoBehaviours = Resources.FindObjectsOfTypeAll<GameObject>();
+		GameObject[] allGameObjects = Resources.FindObjectsOfTypeAll<GameObject>();
 		StartedEvent[] allStartedEventBehaviours = FindObjectsOfType<StartedEvent>();
-		foreach(GameObject currentMonoGameObject in allMonoBehaviours) {
+		foreach(GameObject currentMonoGameObject in allGameObjects) {
 			foreach(StartedEvent currentStartedEventBehaviour in allStartedEventBehaviours) {
 				if (currentMonoGameObject == currentStartedEventBehaviour.gameObject) {
 					monoStartedEventObjectNamesToWaitFor.Add(currentMonoGameObject.name);
@@ -431,10 +431,10 @@ public class GameScreenController : ScreenController
 
 		ISet<string> buttonNames = new HashSet<string>();
 
-		GameObject world = GameObject.Find("KeypadsScene");
-		if (world != null) {
-			Transform[] gameObjects = world.GetComponentsInChildren<Transform>();
-			foreach(Transform currentTransform in gameObjects) {
+		GameObject keypadsScene = GameObject.Find("KeypadsScene");
+		if (keypadsScene != null) {
+			Transform[] transforms = keypadsScene.GetComponentsInChildren<Transform>();
+			foreach(Transform currentTransform in transforms) {
 				GameObject currentGameObject = currentTransform.gameObject;
 				Button buttonComponent = currentGameObject.GetComponent<Button>();
 				if (buttonComponent != null) {
