@@ -1,6 +1,5 @@
 using UnityEngine;
 
-// Token: 0x0200006D RID: 109
 public class FollowPlayer : MonoBehaviour
 {
 	private void Start()
@@ -12,7 +11,6 @@ public class FollowPlayer : MonoBehaviour
 		}
 	}
 
-	// Token: 0x0600039A RID: 922
 	private void Update()
 	{
 		// Snaps straight to the player's position plus the offset every frame, with no smoothing
@@ -24,9 +22,7 @@ public class FollowPlayer : MonoBehaviour
 		}
 	}
 
-	// Token: 0x040002CA RID: 714
 	public Vector3 offset;
 
-	// Token: 0x040002CB RID: 715
 	private Transform player;
 }
