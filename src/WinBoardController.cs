@@ -27,7 +27,7 @@ public class WinBoardController : ScreenController
 	}
 
 	// The camera in use: the first enabled one, else the main camera.
-	private Camera getInActiveCamera()
+	private Camera getActiveCamera()
 	{
 		foreach (Camera camera in FindObjectsOfType<Camera>())
 		{
@@ -46,7 +46,7 @@ public class WinBoardController : ScreenController
 	public override void Start()
 	{
 		base.Start();
-		activeCamera = getInActiveCamera();
+		activeCamera = getActiveCamera();
 	}
 	
 	public override void Awake()
