@@ -8,7 +8,7 @@ public class WinGameScreenController : ScreenController
   public override void Start()
   {
     base.Start();
-    if (!((Object) this.mBackButton != (Object) null) || !((Object) this.mBackButton.mTitle != (Object) null))
+    if (!(this.mBackButton != null) || !(this.mBackButton.mTitle != null))
       return;
     this.mBackButton.mTitle.SetText(ParseDefaultConfig.Get().getBackButtonText());
   }
@@ -17,7 +17,7 @@ public class WinGameScreenController : ScreenController
   {
     // Waits until no transition is running and this screen is the previous screen's active next
     // screen and is showing.
-    if (this.mTransitioningObject != (GameObject) null || this.mPrevScreenController == null || (this.mPrevScreenController.mNextScreenController != this || !this.isShowing))
+    if (this.mTransitioningObject != null || this.mPrevScreenController == null || (this.mPrevScreenController.mNextScreenController != this || !this.isShowing))
       return;
     this.mPrevScreenController.Show(false);
     // Runs each frame while the conditions hold, so the save may repeat.
@@ -26,6 +26,6 @@ public class WinGameScreenController : ScreenController
 
   public override void HandleButtonClick(GenericButton button)
   {
-    MonoBehaviour.print((object) ("winscreen: " + button.name));
+    MonoBehaviour.print("winscreen: " + button.name);
   }
 }
