@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.UI;
 
 /// <summary>
@@ -14,9 +13,9 @@ public class UnityUIOptionsDialog : MonoBehaviour
   {
     // Yes quits; No only closes the animator, so the object stays enabled.
     this.transform.Find("YesButton").GetComponent<Button>().onClick.AddListener(
-    (UnityAction) (() => UnityEngine.Application.Quit()));
+    () => UnityEngine.Application.Quit());
     this.transform.Find("NoButton").GetComponent<Button>().onClick.AddListener(
-    (UnityAction) (() => this.dialogAnimator.SetBool("isOpen", false)));
+    () => this.dialogAnimator.SetBool("isOpen", false));
   }
 
   public void SetTitleText(string message)
