@@ -12,7 +12,7 @@ public class WorldSelectSwipingPlane : SwipingPlane
 
   public override void OnDoneTweening()
   {
-    if (!((Object) this.mKimObject != (Object) null))
+    if (!(this.mKimObject != null))
       return;
     if (this.mAutomoveTweening)
     {
@@ -28,11 +28,11 @@ public class WorldSelectSwipingPlane : SwipingPlane
   {
     this.HandleButtonClick();
     this.SetTweenFlagToFalse();
-    if ((Object) targetGameObject == (Object) null)
+    if (targetGameObject == null)
       return;
     GameObject realGameObject = this.mGridLayout.GetRealGameObject(this.mGridLayout.GetItemLayoutIndexOf(targetGameObject));
     // The target counts as visible only if its real object is active in the hierarchy.
-    if (((Object) realGameObject == (Object) this.mTweenObject ? (!this.mTweenObject.activeInHierarchy ? (GameObject) null : this.mTweenObject) : (!realGameObject.activeInHierarchy ? (GameObject) null : realGameObject)) == (Object) null)
+    if ((realGameObject == this.mTweenObject ? (!this.mTweenObject.activeInHierarchy ? null : this.mTweenObject) : (!realGameObject.activeInHierarchy ? null : realGameObject)) == null)
     {
       if (!this.IsValidGridAt(this.mGridLayout.GetItemLayoutIndexOf(targetGameObject)))
         return;
@@ -42,7 +42,7 @@ public class WorldSelectSwipingPlane : SwipingPlane
     }
     else
     {
-      if (this.mKimObject != (Object) null)
+      if (this.mKimObject != null)
         this.mKimObject.GetComponent<KimController>().SuspendNextAction(this.mGridLayout.GetItemLayoutIndexOf(targetGameObject));
       this.mAutomoveTweening = true;
       this.ContinueAutomove();
