@@ -39,7 +39,7 @@ public class appear : MonoBehaviour
       return;
     this.transform.position = Vector3.SmoothDamp(this.transform.position, this.startPos + this.distance, ref this.velocity, this.smoothTime);
     // Movement stops within 0.01 units of the target.
-    if ((double) Vector3.Distance(this.transform.position, this.startPos + this.distance) >= 0.01)
+    if (Vector3.Distance(this.transform.position, this.startPos + this.distance) >= 0.01)
       return;
     this.move = false;
   }
