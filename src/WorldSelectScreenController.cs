@@ -305,8 +305,7 @@ public class WorldSelectScreenController : ScreenController
 					break;
 				
 				case GenericButton.Type.CURRENT_UNLOCKED_BUTTON:
-					var unLockedButton = (button as GenericButton);
-					MenuManager.setSelectedLevel((unLockedButton.buttonData["levelNumber"] as int?)??0, true, true);
+					MenuManager.setSelectedLevel((button.buttonData["levelNumber"] as int?)??0, true, true);
 					MenuManager.LoadSceneWithLoader("GameScreen");
 					break;
 		}
