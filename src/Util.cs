@@ -165,8 +165,7 @@ public class Util : MonoBehaviour
     public static string FirstCharToUpper(string str)
     {
 
-        string result = null;
-        return result;
+        return null;
     }
 
     public static void FitIntoBoxCollider(GameObject myGameObject, BoxCollider boxCollider, float offsetPercentFraction)
@@ -177,8 +176,7 @@ public class Util : MonoBehaviour
     public Component CopyComponent(Component original, GameObject destination)
     {
 
-        Component copy = null;
-        return copy;
+        return null;
 
     }
 
@@ -213,15 +211,13 @@ public class Util : MonoBehaviour
     public static bool isTV()
     {
 
-        bool result = false;
-        return result;
+        return false;
     }
 
     public static bool isAmazonTV()
     {
 
-        bool result = false;
-        return result;
+        return false;
     }
 
     public static bool IsIOS()
@@ -267,8 +263,7 @@ public class Util : MonoBehaviour
     public static GameObject FindInChildren(GameObject go, string name)
     {
 
-        GameObject result = null;
-        return result;
+        return null;
     }
 
     public static void DisableAllRenderers(GameObject targetGameObject)
@@ -279,23 +274,19 @@ public class Util : MonoBehaviour
     public static string GetTimeTextFromSeconds(float timeInSeconds)
     {
 
-        string result = null;
-        return result;
+        return null;
     }
 
     public static string KiloFormat(int num)
     {
 
-        string result = null;
-
-        return result;
+        return null;
     }
 
     public static string FormatNumber(int num, bool includeSuffix)
     {
 
-        string result = null;
-        return result;
+        return null;
     }
 
 }
