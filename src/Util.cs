@@ -113,24 +113,24 @@ public class Util : MonoBehaviour
     public static void AdjustUIScrollSettings()
     {
 
-        var cl = GameObject.FindObjectsOfType<ScrollRect>();
+        var scrollRects = GameObject.FindObjectsOfType<ScrollRect>();
         float screenWInch = (Screen.width) / Screen.dpi;
-        if (cl != null)
+        if (scrollRects != null)
         {
-            foreach (var c in cl)
+            foreach (var scrollRect in scrollRects)
             {
                 if (Consts.Platform.CURRENT == Consts.Platform.ANDROID)
                 {
                     if (screenWInch < 6f)
                     {
 #if UNITY_ANDROID && UNITY_2017_1_OR_NEWER
-                        c.scrollSensitivity = (int)((Screen.width / (1080f * 0.1f)) * 150);
+                        scrollRect.scrollSensitivity = (int)((Screen.width / (1080f * 0.1f)) * 150);
 #endif
                     }
                     else
                     {
 #if UNITY_ANDROID && UNITY_2017_1_OR_NEWER
-                        c.scrollSensitivity = (int)((Screen.width / (2049f * 0.1f)) * 150);
+                        scrollRect.scrollSensitivity = (int)((Screen.width / (2049f * 0.1f)) * 150);
 #endif
                     }
                 }
