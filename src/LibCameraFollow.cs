@@ -16,8 +16,8 @@ public class LibCameraFollow: MonoBehaviour
   public GameObject goalObject;
   public float goalWidth = 20f;
   private Transform player;
-  private Vector3 topLeftPosition;
-  private Vector3 bottomRightPosition;
+  private Vector3 topRightPosition;
+  private Vector3 bottomLeftPosition;
   private BoxCollider2D boundsCollider;
   private float boundsWidth;
   private float boundsHeight;
@@ -48,17 +48,16 @@ public class LibCameraFollow: MonoBehaviour
     // which later marks "no goal" for minX.
     this.goalWidth = (double) this.goalWidth != 0.0 ? this.goalWidth * 2f : this.halfScreenWidthInWorldUnit;
     this.boundsCollider = this.bounds.GetComponent<BoxCollider2D>();
-    // bounds.min is the bottom-left corner and bounds.max the top-right, whatever the field names
-    // say.
-    this.bottomRightPosition = this.boundsCollider.bounds.min;
-    this.topLeftPosition = this.boundsCollider.bounds.max;
+    // bounds.min is the bottom-left corner and bounds.max the top-right.
+    this.bottomLeftPosition = this.boundsCollider.bounds.min;
+    this.topRightPosition = this.boundsCollider.bounds.max;
     // With goalWidth 40 and the goal at x = 100, minX is 80.
     this.minX = this.goalWidth != this.halfScreenWidthInWorldUnit ? this.goalObject.transform.position.x - this.goalWidth / 2f : this.halfScreenWidthInWorldUnit;
-    this.maxX = this.topLeftPosition.x - this.halfScreenWidthInWorldUnit;
+    this.maxX = this.topRightPosition.x - this.halfScreenWidthInWorldUnit;
     // Vertical limits keep the screen edge inside the bounds: a half height of 5 inside a box from
     // y = 0 to 30 gives 5..25.
-    this.minY = this.bottomRightPosition.y + this.halfScreenHeightInWorldUnit;
-    this.maxY = this.topLeftPosition.y - this.halfScreenHeightInWorldUnit;
+    this.minY = this.bottomLeftPosition.y + this.halfScreenHeightInWorldUnit;
+    this.maxY = this.topRightPosition.y - this.halfScreenHeightInWorldUnit;
   }
 
   private bool CheckXMargin()
