@@ -23,16 +23,16 @@ public class LostLevelDialogController : GenericDialogController
   {
     if (this.gameObject == null)
       return;
-    GameObject gameObject = GenericDialogController.FindChild(this.gameObject, "Info Text (Text)");
-    if ((Object) gameObject == (Object) null)
+    GameObject infoTextObject = GenericDialogController.FindChild(this.gameObject, "Info Text (Text)");
+    if ((Object) infoTextObject == (Object) null)
       return;
-    UnityEngine.UI.Text component = gameObject.GetComponent<UnityEngine.UI.Text>();
-    if (!((Object) component != (Object) null))
+    UnityEngine.UI.Text infoText = infoTextObject.GetComponent<UnityEngine.UI.Text>();
+    if (!((Object) infoText != (Object) null))
       return;
     // Range with int arguments excludes the upper bound, so it picks one of the two messages at
     // random.
-    int num = UnityEngine.Random.Range(0, 2);
-    component.text = (string) BundleStringTable.Get(DataLoader.GetString(num == 0 ? "ST_LOST_LEVEL_NO_ALTER_MAPS" : "ST_LOST_LEVEL_NO_ALTER_MAPS1"));
+    int messageIndex = UnityEngine.Random.Range(0, 2);
+    infoText.text = (string) BundleStringTable.Get(DataLoader.GetString(messageIndex == 0 ? "ST_LOST_LEVEL_NO_ALTER_MAPS" : "ST_LOST_LEVEL_NO_ALTER_MAPS1"));
   }
 
   /// <summary>
