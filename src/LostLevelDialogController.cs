@@ -31,8 +31,7 @@ public class LostLevelDialogController : GenericDialogController
       return;
     // Range with int arguments excludes the upper bound, so it picks one of the two messages at
     // random.
-    int messageIndex = UnityEngine.Random.Range(0, 2);
-    infoText.text = (string) BundleStringTable.Get(DataLoader.GetString(messageIndex == 0 ? "ST_LOST_LEVEL_NO_ALTER_MAPS" : "ST_LOST_LEVEL_NO_ALTER_MAPS1"));
+    infoText.text = BundleStringTable.Get(DataLoader.GetString(UnityEngine.Random.Range(0, 2) == 0 ? "ST_LOST_LEVEL_NO_ALTER_MAPS" : "ST_LOST_LEVEL_NO_ALTER_MAPS1"));
   }
 
   /// <summary>
@@ -58,9 +57,9 @@ public class LostLevelDialogController : GenericDialogController
     {
       // Any other button returns to the previous screen and clears its mBehind reference.
       this.Show(false);
-      ((ScreenController) UserInfomation.Get().prevScreenController).Show(true, true);
+      UserInfomation.Get().prevScreenController.Show(true, true);
       MonoBehaviour.print((object) "show share dialog !!!!");
-      UserInfomation.Get().prevScreenController.mBehind = (GameObject) null;
+      UserInfomation.Get().prevScreenController.mBehind = null;
     }
   }
 }
