@@ -37,8 +37,8 @@ public class OptionsDialogController : GenericDialogController
     toggleIcons.GetComponent<RectTransform>().sizeDelta = new Vector2(toggleIcons.GetComponent<RectTransform>().sizeDelta.x * 1.2f, toggleIcons.GetComponent<RectTransform>().sizeDelta.y);
     // GetComponentsInChildren includes toggleIcons itself, so its own width is multiplied twice,
     // 1.44 in all.
-    foreach (RectTransform componentsInChild in toggleIcons.GetComponentsInChildren<RectTransform>())
-      componentsInChild.sizeDelta = new Vector2(componentsInChild.sizeDelta.x * 1.2f, componentsInChild.sizeDelta.y);
+    foreach (RectTransform iconTransform in toggleIcons.GetComponentsInChildren<RectTransform>())
+      iconTransform.sizeDelta = new Vector2(iconTransform.sizeDelta.x * 1.2f, iconTransform.sizeDelta.y);
   }
 
   public void TriggerUnpause()
@@ -102,8 +102,8 @@ public class OptionsDialogController : GenericDialogController
   public override void HandleButtonClick(GenericButton button)
   {
     MonoBehaviour.print((object) (button.name + " clicked !!!!"));
-    string name = button.name;
-    if (name.Contains("OptionsDialogCloseButton"))
+    string buttonName = button.name;
+    if (buttonName.Contains("OptionsDialogCloseButton"))
     {
       // The close button always hides the dialog and unpauses a level; the previous screen comes
       // back only outside a level or while a cross-promotion ad shows.
@@ -117,23 +117,23 @@ public class OptionsDialogController : GenericDialogController
         return;
       UserInfomation.Get().SaveData(true, true);
     }
-    else if (name.StartsWith("OptionsDialogTurnOffSoundButton"))
+    else if (buttonName.StartsWith("OptionsDialogTurnOffSoundButton"))
     {
       // Each press flips the current state and saves it at once.
       this.TurnOnSound(!AudioManager.Get().soundOn);
       UserInfomation.Get().SaveData(true, true);
     }
-    else if (name.StartsWith("OptionsDialogNoAlterMapsPackButton"))
+    else if (buttonName.StartsWith("OptionsDialogNoAlterMapsPackButton"))
     {
       Watcher.Get().Watch(WatcherStat.DialogOptions, WatcherButton.NoAlterMaps, WatcherAction.Click);
       AdvertisementManager.OpenFanPage2(PackType.AlterWorld);
     }
-    else if (name.StartsWith("OptionsDialogTurnOffMusicButton"))
+    else if (buttonName.StartsWith("OptionsDialogTurnOffMusicButton"))
     {
       this.TurnOnMusic(!AudioManager.Get().musicOn);
       UserInfomation.Get().SaveData(true, true);
     }
-    else if (name.StartsWith("OptionsDialogMoreGamesButton"))
+    else if (buttonName.StartsWith("OptionsDialogMoreGamesButton"))
     {
       Watcher.Get().Watch(WatcherStat.DialogOptions, WatcherButton.MoreGames, WatcherAction.Click);
       UserInfomation.Get().SaveData(true, true);
@@ -147,7 +147,7 @@ public class OptionsDialogController : GenericDialogController
         MonoBehaviour.print((object) ("moregame.." + DateTime.Now.ToFileTime().ToString()));
       }
     }
-    else if (name.StartsWith("OptionUIRestore"))
+    else if (buttonName.StartsWith("OptionUIRestore"))
     {
       Watcher.Get().Watch(WatcherStat.DialogOptions, UIVariationHelper.mParent.mUIInVariation == 0 ? WatcherButton.UIVariationInverse : WatcherButton.UIVariationRestore, WatcherAction.Click);
       UIVariationHelper.mParent.HandleListButtonsSecond();
@@ -155,7 +155,7 @@ public class OptionsDialogController : GenericDialogController
       // out.
       this.Show(this.isShowing, true);
     }
-    else if (name.StartsWith("OptionsDialogFacebookButton"))
+    else if (buttonName.StartsWith("OptionsDialogFacebookButton"))
     {
       Watcher.Get().Watch(WatcherStat.DialogOptions, WatcherButton.Follow, WatcherAction.Click);
       AdvertisementManager.OpenFanPage2(PackType.Facebook);
@@ -163,9 +163,9 @@ public class OptionsDialogController : GenericDialogController
     else
     {
       // The music player button returns before the base handler sees it.
-      if (name.StartsWith("OptionsMusicPlayerButton"))
+      if (buttonName.StartsWith("OptionsMusicPlayerButton"))
         return;
-      if (name.StartsWith("GetMorePackButton"))
+      if (buttonName.StartsWith("GetMorePackButton"))
       {
         Watcher.Get().Watch(WatcherStat.DialogOptions, WatcherButton.MapPack, WatcherAction.Click);
         // Pack ids 0 to 2 each map to their own video reward; any other id uses the Unity video ad
