@@ -32,19 +32,19 @@ public class PulsationScript : MonoBehaviour
 
 	private IEnumerator Pulsate(float frequency)
 	{
-		bool scaling1 = true;
+		bool isGrowing = true;
 		while (true)
 		{
 			// The Lerp factor depends on frame time. At 60 fps with speed 5, t is about 0.083 per
 			// frame. Above 1 it clamps and the scale jumps straight to the target.
 			// Lerp only nears its end, so each phase ends within 0.01 of it.
-			this.myTransform.localScale = Vector3.Lerp(this.myTransform.localScale, scaling1 ? this.targetScale : this.originalScale, Time.deltaTime * frequency);
-			if (scaling1)
+			this.myTransform.localScale = Vector3.Lerp(this.myTransform.localScale, isGrowing ? this.targetScale : this.originalScale, Time.deltaTime * frequency);
+			if (isGrowing)
 			{
 				// Only x and y are compared, and z is ignored.
 				if (this.myTransform.localScale.x >= this.targetScale.x - 0.01f && this.myTransform.localScale.y >= this.targetScale.y - 0.01f)
 				{
-					scaling1 = false;
+					isGrowing = false;
 					this.ScaleFirst();
 				}
 			}
