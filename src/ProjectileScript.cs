@@ -10,12 +10,12 @@ public class ProjectileScript : MonoBehaviour {
     void Start () {
         // Overwrites the prefab field with its spawned instance, so Start must run only once;
         // parenting makes it move with the projectile.
-        projectileParticle = Instantiate (projectileParticle, transform.position, transform.rotation) as GameObject;
+        projectileParticle = Instantiate (projectileParticle, transform.position, transform.rotation);
         projectileParticle.transform.parent = transform;
         // A null array skips the trails, and an empty one loops zero times.
         if (trailParticles != null) {
             for (int i = 0; i < trailParticles.Length; i++) {
-                trailParticles[i] = Instantiate (trailParticles[i], transform.position, transform.rotation) as GameObject;
+                trailParticles[i] = Instantiate (trailParticles[i], transform.position, transform.rotation);
                 trailParticles[i].transform.parent = transform;
             }
         }
