@@ -111,9 +111,8 @@ public class ReviewHandler : MonoBehaviour
 
 	public bool CheckRequestFlow()
 	{
-		float num = UnityEngine.Random.value;
 		// Passes about one call in ten.
-		return num < 0.1f;
+		return UnityEngine.Random.value < 0.1f;
 	}
 
 	private IEnumerator RequestReviewFlow()
