@@ -18,12 +18,12 @@ public class LocalFileOpener : MonoBehaviour {
     public void OnButtonClicked() {
 
         // The path is relative to StreamingAssets and goes through FileUtility before loading.
-        var handle = Popup.ShowWebViewFile(FileUtility.GetStreamingAssetsURL(pathToFile));
+        Popup.ShowWebViewFile(FileUtility.GetStreamingAssetsURL(pathToFile));
     }
 
     public void OnHTMLClicked() {
 
         // Renders the string as HTML and does not depend on pathToFile.
-        var handle = Popup.ShowWebViewHtml(htmlToLoad);
+        Popup.ShowWebViewHtml(htmlToLoad);
     }
 }
