@@ -15,7 +15,7 @@ public class ShareButton : GenericButton {
 		float overallCompletion = resultPlane.resultTargetCD * 100 + resultPlane.resultTargetGP*100 + resultPlane.resultTargetSA * 100;
 		// The prefab array is indexed by the scene mode's enum value, so it needs one entry per
 		// mode, in enum order.
-		resultPlane.targetShareCardIcon.texture = (Texture)resultPlane.gameResultIconPrefab [(int)GlobalVariables.currentSceneMode].texture;
+		resultPlane.targetShareCardIcon.texture = resultPlane.gameResultIconPrefab [(int)GlobalVariables.currentSceneMode].texture;
 
 		string shareMsg = "I scored " + overallCompletion.ToString("F0") + "% of items over all quests in quest mode!";
 		if (GlobalVariables.currentSceneMode == SceneMode.Ask)
