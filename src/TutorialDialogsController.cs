@@ -35,11 +35,11 @@ public class TutorialDialogsController : GenericDialogController
     if ((double) Time.time <= (double) this.timeWhenShown + 1.5 || !this.isShowing)
       return;
     Watcher.Get().Watch(WatcherStat.TutorialDialog, this.isShowing, WatcherAction.Click);
-    int num = this.mouseClickCount + 1;
-    this.mouseClickCount = num;
+    int clickCount = this.mouseClickCount + 1;
+    this.mouseClickCount = clickCount;
     // The count only grows, so the test holds on every accepted click and each one hides the
     // dialog.
-    if ((uint) num > 0U)
+    if ((uint) clickCount > 0U)
       this.Hide();
   }
 
