@@ -15,8 +15,8 @@ public class TutorialDialogsController : GenericDialogController
   public override void Awake()
   {
     this.pages = new ArrayList();
-    this.pages.Add((object) "Tutorial 1");
-    this.pages.Add((object) "Tutorial 2");
+    this.pages.Add("Tutorial 1");
+    this.pages.Add("Tutorial 2");
     // The 1.5 s click guard counts from Awake and later from each click that opens it and each
     // Hide.
     this.timeWhenShown = Time.time;
@@ -56,16 +56,16 @@ public class TutorialDialogsController : GenericDialogController
     if (shouldShow)
     {
       // An empty or unknown page name shows the first page.
-      int index = pageName.Length <= 0 || !this.pages.Contains((object) pageName) ? 0 : this.pages.IndexOf((object) pageName);
+      int index = pageName.Length <= 0 || !this.pages.Contains(pageName) ? 0 : this.pages.IndexOf(pageName);
       // All pages are hidden first so only the chosen one stays active.
       foreach (string page in this.pages)
       {
         Transform pageTransform = this.transform.Find(page);
-        if ((Object) pageTransform != (Object) null)
+        if (pageTransform != null)
           pageTransform.gameObject.SetActive(false);
       }
       Transform shownPage = this.transform.Find((string) this.pages[index]);
-      if ((Object) shownPage != (Object) null)
+      if (shownPage != null)
         shownPage.gameObject.SetActive(true);
     }
     this.Show(shouldShow, shouldAdjustPosition);
