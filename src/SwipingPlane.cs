@@ -208,11 +208,11 @@ public class SwipingPlane : PassThroughPlane
 			}
 		}
 
-		float old =  Mathf.Abs(targetGameObject.transform.localEulerAngles.y);
-		float changed = Mathf.Abs(min);
+		float targetAngle =  Mathf.Abs(targetGameObject.transform.localEulerAngles.y);
+		float closestAngle = Mathf.Abs(min);
 		// The gap between the target's raw y angle and the smallest folded angle; this becomes the
 		// lerp target, negated.
-		float deltaDegree = old - changed; // Slough the focus rotation.
+		float deltaDegree = targetAngle - closestAngle; // Slough the focus rotation.
 
 
 
