@@ -23,6 +23,6 @@ public class TitleScreenController : ScreenController
 	{
 		int levelDoneCount = PlayerDataManager.getData(PlayerDataManager.LEVELS_DONE);
 		// The stat button shows once 20 or more levels are done and is hidden below that.
-		infiniteModeStatButton.SetActive(levelDoneCount >= 20 ? true : false);
+		infiniteModeStatButton.SetActive(levelDoneCount >= GamePreferences.EXPERIENCED_LEVELS_DONE ? true : false);
 	}
 }
