@@ -86,8 +86,7 @@ public class ServerSettings : MonoBehaviour
 
     public string GetChecksum(int score)
     {
-        string checksum = Utility.Sha256(API_KEY + "-" + score + "-" + cs_key);
-        return checksum;
+        return Utility.Sha256(API_KEY + "-" + score + "-" + cs_key);
     }
 
     IEnumerator SaveScoreCoroutine(int levelNumber, int score)
