@@ -15,8 +15,8 @@ public class TutorialDialogsController : GenericDialogController
   public override void Awake()
   {
     this.pages = new ArrayList();
-    this.pages.Add((object) "Tutorial 1");
-    this.pages.Add((object) "Tutorial 2");
+    this.pages.Add("Tutorial 1");
+    this.pages.Add("Tutorial 2");
     // The 1.5 s click guard counts from Awake and later from each click that opens it and each
     // Hide.
     this.timeWhenShown = Time.time;
@@ -35,11 +35,11 @@ public class TutorialDialogsController : GenericDialogController
     if ((double) Time.time <= (double) this.timeWhenShown + 1.5 || !this.isShowing)
       return;
     Watcher.Get().Watch(WatcherStat.TutorialDialog, this.isShowing, WatcherAction.Click);
-    int num = this.mouseClickCount + 1;
-    this.mouseClickCount = num;
+    int clickCount = this.mouseClickCount + 1;
+    this.mouseClickCount = clickCount;
     // The count only grows, so the test holds on every accepted click and each one hides the
     // dialog.
-    if ((uint) num > 0U)
+    if ((uint) clickCount > 0U)
       this.Hide();
   }
 
@@ -56,16 +56,16 @@ public class TutorialDialogsController : GenericDialogController
     if (shouldShow)
     {
       // An empty or unknown page name shows the first page.
-      int index = pageName.Length <= 0 || !this.pages.Contains((object) pageName) ? 0 : this.pages.IndexOf((object) pageName);
+      int index = pageName.Length <= 0 || !this.pages.Contains(pageName) ? 0 : this.pages.IndexOf(pageName);
       // All pages are hidden first so only the chosen one stays active.
       foreach (string page in this.pages)
       {
         Transform pageTransform = this.transform.Find(page);
-        if ((Object) pageTransform != (Object) null)
+        if (pageTransform != null)
           pageTransform.gameObject.SetActive(false);
       }
       Transform shownPage = this.transform.Find((string) this.pages[index]);
-      if ((Object) shownPage != (Object) null)
+      if (shownPage != null)
         shownPage.gameObject.SetActive(true);
     }
     this.Show(shouldShow, shouldAdjustPosition);
