@@ -19,6 +19,6 @@ public class BrowserOpener : MonoBehaviour {
     public void OnClearCacheClicked() {
 
         // Clears stored data for all web views, not only this popup.
-        WebPlugin.ClearAllData();
+        Web.ClearAllData();
     }
 }

@@ -1,9 +1,0 @@
-using Vuplex.WebView;
-
-public static class WebPlugin
-{
-    public static void ClearAllData()
-    {
-        Web.ClearAllData();
-    }
-}
