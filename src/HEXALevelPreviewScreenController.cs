@@ -19,7 +19,7 @@ public class HEXALevelPreviewScreenController : ScreenController
 	{
 	}
 
-	public override void OnApplicationPause(bool focusStatus)
+	public override void OnApplicationPause(bool pauseStatus)
 	{
 	}
 

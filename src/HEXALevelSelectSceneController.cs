@@ -35,7 +35,7 @@ public class HEXALevelSelectSceneController : ScreenController
 	{
 	}
 
-	public override void OnApplicationPause(bool focusStatus)
+	public override void OnApplicationPause(bool pauseStatus)
 	{
 	}
 

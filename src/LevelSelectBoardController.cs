@@ -41,7 +41,7 @@ public class LevelSelectBoardController : ScreenController {
     /// </summary>
     public override void Start () {}
     public override void OnApplicationFocus (bool focusStatus) {}
-    public override void OnApplicationPause (bool focusStatus) {}
+    public override void OnApplicationPause (bool pauseStatus) {}
     public override void Awake () {}
     public override void AdjustPositions () {}
     public override void Hide () {}

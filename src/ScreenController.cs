@@ -116,7 +116,7 @@ public class ScreenController : IButtonHandler
 	{
 	}
 
-	public virtual void OnApplicationPause(bool focusStatus)
+	public virtual void OnApplicationPause(bool pauseStatus)
 	{
 	}
 
