@@ -39,7 +39,7 @@ public class LibCameraFollow: MonoBehaviour
 
   private void Start()
   {
-    if (!(bool)(Object) this.player)
+    if (!(bool) this.player)
       Debug.Log((object) ">> Camera Follow: Add tag \"Player\" to your player and add script \"Constaint\" to player.");
     this.myCamera = this.GetComponent<Camera>();
     this.halfScreenWidthInWorldUnit = this.myCamera.orthographicSize * this.myCamera.aspect;

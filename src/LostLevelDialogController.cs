@@ -24,10 +24,10 @@ public class LostLevelDialogController : GenericDialogController
     if (this.gameObject == null)
       return;
     GameObject infoTextObject = GenericDialogController.FindChild(this.gameObject, "Info Text (Text)");
-    if ((Object) infoTextObject == (Object) null)
+    if (infoTextObject == null)
       return;
     UnityEngine.UI.Text infoText = infoTextObject.GetComponent<UnityEngine.UI.Text>();
-    if (!((Object) infoText != (Object) null))
+    if (!(infoText != null))
       return;
     // Range with int arguments excludes the upper bound, so it picks one of the two messages at
     // random.

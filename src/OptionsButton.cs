@@ -10,7 +10,7 @@ public class OptionsButton : RubberButton
   public override void Start()
   {
     this.SetButtonInputEnable(true);
-    if (!((Object) this.mLabel != (Object) null))
+    if (!(this.mLabel != null))
       return;
     this.mLabel.SetText(TextHelper.GetStringWithFirstLetterCapital(BundleStringTable.Get(DataLoader.GetString("ST_BUTTON_OPTIONS"))));
   }
@@ -31,7 +31,7 @@ public class OptionsButton : RubberButton
 
   public override void DoneZoomOut()
   {
-    if ((Object) this.optionsDialog == (Object) null)
+    if (this.optionsDialog == null)
       return;
     if (ScreenController.Is(typeof (BaseGameSceneScreenController)))
     {

@@ -27,7 +27,7 @@ public class OptionsDialogController : GenericDialogController
     base.Start();
     this.mSoundToggle.isOn = AudioManager.Get().soundOn;
     this.mMusicToggle.isOn = AudioManager.Get().musicOn;
-    if ((UnityEngine.Object) ((Component) this.mSoundToggle).GetComponentInChildren<GenericLabel>() != (UnityEngine.Object) null)
+    if (this.mSoundToggle.GetComponentInChildren<GenericLabel>() != null)
       ((Component) this.mSoundToggle).GetComponentInChildren<GenericLabel>().SetText(!this.mSoundToggle.isOn ? TextHelper.GetStringWithCapitalOnlyFirstLetter(BundleStringTable.Get(DataLoader.GetString("ST_BUTTON_TURN_ON"))) : TextHelper.GetStringWithCapitalOnlyFirstLetter(BundleStringTable.Get(DataLoader.GetString("ST_BUTTON_TURN_OFF"))));
     this.tag = " Options ";
     // Everything below runs only on Android, where the toggle icons are widened by 20%.
@@ -76,7 +76,7 @@ public class OptionsDialogController : GenericDialogController
   public void TurnOnSound(bool shouldTurnOn)
   {
     AudioManager.Get().TurnOnSound(shouldTurnOn);
-    if ((UnityEngine.Object) ((Component) this.mSoundToggle).GetComponentInChildren<GenericLabel>() != (UnityEngine.Object) null)
+    if (this.mSoundToggle.GetComponentInChildren<GenericLabel>() != null)
       ((Component) this.mSoundToggle).GetComponentInChildren<GenericLabel>().SetText(!shouldTurnOn ? TextHelper.GetStringWithFirstLetterCapital(BundleStringTable.Get(DataLoader.GetString("ST_BUTTON_TURN_ON"))) : TextHelper.GetStringWithFirstLetterCapital(BundleStringTable.Get(DataLoader.GetString("ST_BUTTON_TURN_OFF"))));
     if (!shouldTurnOn)
       return;
@@ -87,7 +87,7 @@ public class OptionsDialogController : GenericDialogController
   public void TurnOnMusic(bool shouldTurnOn)
   {
     AudioManager.Get().TurnOnMusic(shouldTurnOn);
-    if ((bool) ((UnityEngine.Object) this.mBgrParticleAnimationButton))
+    if ((bool) this.mBgrParticleAnimationButton)
       this.mBgrParticleAnimationButton.SetActive(user_preference.shouldTurnOnParticleAnimation);
     if (shouldTurnOn)
       AudioManager.Get().PlaySound(SoundKey.ToogleButton);
@@ -110,10 +110,10 @@ public class OptionsDialogController : GenericDialogController
       this.TriggerUnpause();
       if (!this.gameObject.GetComponent<ScreenController>().isInGame || AdManager.Get().isCrossPromotionAdShowing)
       {
-        if ((UnityEngine.Object) UserInfomation.Get().prevScreenController != (UnityEngine.Object) null)
+        if (UserInfomation.Get().prevScreenController != null)
           UserInfomation.Get().prevScreenController.Show(true);
       }
-      if (!(SimpleSceneScreenController.Get() != (UnityEngine.Object) null))
+      if (!(SimpleSceneScreenController.Get() != null))
         return;
       UserInfomation.Get().SaveData(true, true);
     }
@@ -196,7 +196,7 @@ public class OptionsDialogController : GenericDialogController
               // new count.
               TicketManager.Get().Add(Config.Get().getMorePackRequestCode());
               SlotMachineDialog.isRollSlot = false;
-              if (!((UnityEngine.Object) SlotMachineDialog.Get() != (UnityEngine.Object) null))
+              if (!(SlotMachineDialog.Get() != null))
                 return;
               if (!SlotMachineDialog.Get().isShowing)
                 SlotMachineDialog.Get().Show(true, true);
