@@ -28,7 +28,7 @@ public class OptionsDialogController : GenericDialogController
     this.mSoundToggle.isOn = AudioManager.Get().soundOn;
     this.mMusicToggle.isOn = AudioManager.Get().musicOn;
     if (this.mSoundToggle.GetComponentInChildren<GenericLabel>() != null)
-      ((Component) this.mSoundToggle).GetComponentInChildren<GenericLabel>().SetText(!this.mSoundToggle.isOn ? TextHelper.GetStringWithCapitalOnlyFirstLetter(BundleStringTable.Get(DataLoader.GetString("ST_BUTTON_TURN_ON"))) : TextHelper.GetStringWithCapitalOnlyFirstLetter(BundleStringTable.Get(DataLoader.GetString("ST_BUTTON_TURN_OFF"))));
+      this.mSoundToggle.GetComponentInChildren<GenericLabel>().SetText(!this.mSoundToggle.isOn ? TextHelper.GetStringWithCapitalOnlyFirstLetter(BundleStringTable.Get(DataLoader.GetString("ST_BUTTON_TURN_ON"))) : TextHelper.GetStringWithCapitalOnlyFirstLetter(BundleStringTable.Get(DataLoader.GetString("ST_BUTTON_TURN_OFF"))));
     this.tag = " Options ";
     // Everything below runs only on Android, where the toggle icons are widened by 20%.
     if (Application.platform != RuntimePlatform.Android)
@@ -77,7 +77,7 @@ public class OptionsDialogController : GenericDialogController
   {
     AudioManager.Get().TurnOnSound(shouldTurnOn);
     if (this.mSoundToggle.GetComponentInChildren<GenericLabel>() != null)
-      ((Component) this.mSoundToggle).GetComponentInChildren<GenericLabel>().SetText(!shouldTurnOn ? TextHelper.GetStringWithFirstLetterCapital(BundleStringTable.Get(DataLoader.GetString("ST_BUTTON_TURN_ON"))) : TextHelper.GetStringWithFirstLetterCapital(BundleStringTable.Get(DataLoader.GetString("ST_BUTTON_TURN_OFF"))));
+      this.mSoundToggle.GetComponentInChildren<GenericLabel>().SetText(!shouldTurnOn ? TextHelper.GetStringWithFirstLetterCapital(BundleStringTable.Get(DataLoader.GetString("ST_BUTTON_TURN_ON"))) : TextHelper.GetStringWithFirstLetterCapital(BundleStringTable.Get(DataLoader.GetString("ST_BUTTON_TURN_OFF"))));
     if (!shouldTurnOn)
       return;
     // The click sound plays only after sound is on, so turning sound off is silent.
